@@ -1,0 +1,34 @@
+using AutomatedDeploy.Properties;
+using System;
+using System.Linq;
+using System.Windows;
+using System.Windows.Media.Imaging;
+using System.Windows.Threading;
+using System.Xml.Linq;
+
+namespace AutomatedDeploy.SystemZenveVik
+{
+    public class SystemZenveVik
+    {
+        public void DoEvents()
+        {
+            System.Windows.Application.Current.Dispatcher.Invoke((DispatcherPriority.Background), new Action(delegate { }));
+        }
+        public string GetTextByID(string idmensagem)
+        {
+            return Application.Current.Resources[idmensagem].ToString();
+        }
+        public System.Windows.Media.ImageSource GetImage(string path)
+        {
+            BitmapImage bi = new BitmapImage(new Uri(path, UriKind.Relative));
+            return bi;
+        }
+
+        public string GetProductVersionManifest(string file)
+        {
+            string version = string.Empty;
+            version = ((XElement)XDocument.Load(file).Root.FirstNode).Attributes().Where(x => x.Name == "version").First().Value;
+            return version;
+        }  
+    }
+}
