@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using DataContext;
 using Persistence;
-using Model.Interfaces;
 using Model.Wrappers;
 using System;
 

@@ -1,7 +1,6 @@
 using System.Data;
 using DataContext;
 using Persistence;
-using Model.Interfaces;
 using Model.Wrappers;
 using System;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using DataContext;
 using Persistence;
-using Model.Interfaces;
 using Model.Wrappers;
 using System.Linq;
 
