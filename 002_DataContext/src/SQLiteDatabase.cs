@@ -1157,7 +1157,7 @@ namespace DataContext
             {
                 String data = (DateTime.Now.Year.ToString() + DateTime.Now.Month.ToString() + DateTime.Now.Day.ToString() + DateTime.Now.Hour.ToString() + DateTime.Now.Minute.ToString() + DateTime.Now.Second.ToString());
                 this._dbCon = new SQLiteConnection(dbConnection);
-                SQLiteConnection cp = new SQLiteConnection("Data Source=" + path + @"\" + data + "._zenvevik; Version=3;");
+                SQLiteConnection cp = new SQLiteConnection("Data Source=" + path + @"\" + data + "._zenvevik; Version=3; Password=YOUR_DB_PASSWORD;");
 
 
                 _dbCon.Open();

@@ -47,7 +47,7 @@ namespace Persistence.DAO
             {
                 // Unlike the other methods, the connection is built here with true.
                 _sqlite = new SQLiteDatabase(true);
-                _sqlite.SetPassword("<DATABASE_PASSWORD>");
+                _sqlite.SetPassword("YOUR_DB_PASSWORD");
             }
             catch(Exception)
             {}
