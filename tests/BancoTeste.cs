@@ -24,7 +24,7 @@ namespace ZenveVik.Tests
             Environment.CurrentDirectory = Pasta;
             new SQLiteDatabase(true).ExecuteNonQuery(esquema);
             // As the program's start does: the file is encrypted before any other connection.
-            new Persistence.DAO.SISTEMA().SetPassword();
+            new Business.BLL.SistemaBLL().SetPassword();
         }
 
         /// <summary>Runs SQL through the program's own (password) connection.</summary>

@@ -110,7 +110,7 @@ namespace Business.BLL
                                           contemCargaInicial.VALOR == "0" ? 0 : 1) == 1;
 
             // Retorna os dados do webservice
-            WebServiceMobileWrapper wrapper;
+            Business.ServiceMobile.WebServiceMobileWrapper wrapper;
             // Without a stored DataCargaInicial, null is sent to the server as the initial-load
             // date.
             if (string.IsNullOrEmpty(dataCargaInicial.VALOR))

@@ -2,6 +2,7 @@ using DataContext;
 using Model.Wrappers;
 using System.Collections.Generic;
 using System.Data;
+using System.Linq;
 
 namespace Persistence.DAO
 {
@@ -38,6 +39,20 @@ namespace Persistence.DAO
             }
 
             return string.Empty;
+        }
+
+        /// <summary>
+        /// Every setting row, in insertion order.
+        /// </summary>
+        public List<ConfiguracoesWrapper> ObterTodos()
+        {
+            string query = @"  SELECT  IDCONFIGURACAO,
+                                        CHAVE,
+                                        VALOR
+                                FROM    CONFIGURACOES
+                                ORDER BY IDCONFIGURACAO";
+            DataTable recipe = _sqlite.GetDataTable(query);
+            return new List<ConfiguracoesWrapper>().FromDataReader<ConfiguracoesWrapper>(recipe).ToList<ConfiguracoesWrapper>();
         }
 
         /// <summary>

@@ -1,5 +1,5 @@
 using System;
-namespace AutomatedDeploy.SystemZenveVik
+namespace Business.Commom
 {
     public class ProgressChangedEventArgs : EventArgs
     {
