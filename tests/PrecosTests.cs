@@ -1,0 +1,121 @@
+using System.Collections.Generic;
+using System.Linq;
+using Business.BLL;
+using Exceptions;
+using Model.Wrappers;
+using Xunit;
+
+namespace ZenveVik.Tests
+{
+    public class PrecosTests
+    {
+        [Fact]
+        public void PrecoDaBaseSalvoEReajustado()
+        {
+            using (var banco = new BancoTeste())
+            {
+                banco.Executar(Catalogo.Sql);
+                var bll = new PrecoBaseFormulaBLL();
+
+                var dados = bll.ObterDados(new PrecoBaseFormulaWrapper { IDLINHATINTA = 1 });
+                Assert.Equal(new[] { "B10", "B11" }, dados.Select(x => x.CODIGOINTERNO));
+                var branco = dados[0];
+                Assert.Equal(400, branco.PRECO);
+                Assert.Equal("GALAO 4 L", branco.EMBALAGEM);
+                Assert.Equal(2, branco.EMBALAGENS.Count);
+
+                // As Reajuste does: 12,5 % more on the price, then Salvar.
+                branco.PRECO = branco.PRECO + branco.PRECO * 12.5 / 100;
+                bll.Salvar(branco);
+
+                Assert.Equal(450, bll.ObterDados(new PrecoBaseFormulaWrapper { IDLINHATINTA = 1 }).Single(x => x.IDBASECOR == 10).PRECO);
+                Assert.Equal(4, bll.ObterDados(new PrecoBaseFormulaWrapper()).Count);
+            }
+        }
+
+        [Fact]
+        public void PrecoDaEmbalagemSalvo()
+        {
+            using (var banco = new BancoTeste())
+            {
+                banco.Executar(Catalogo.Sql);
+                var bll = new EmbalagemBLL();
+
+                var lata = bll.ObterTodos().Single(x => x.IDEMBALAGEM == 2);
+                Assert.Equal(8.5, lata.PRECOUNITARIO);
+                lata.PRECOUNITARIO = 9.75;
+                bll.Salvar(lata);
+
+                Assert.Equal(9.75, bll.ObterTodos().Single(x => x.IDEMBALAGEM == 2).PRECOUNITARIO);
+                Assert.Equal(20, bll.ObterTodos().Single(x => x.IDEMBALAGEM == 1).PRECOUNITARIO);
+            }
+        }
+
+        [Fact]
+        public void EventosDeCustoIncluidosAlteradosEExcluidos()
+        {
+            using (var banco = new BancoTeste())
+            {
+                banco.Executar(Catalogo.Sql);
+                var bll = new EventoCustoBLL();
+
+                bll.Salvar(new EventoCustoWrapper { DESCRICAO = "PROMOCAO", IDLINHATINTA = 1, PRIORIDADE = 2, PERCENTUAL = 2.5, OPERACAO = "Desconto", EMBALAGEM = false });
+                var promocao = bll.ObterDados().Single(x => x.DESCRICAO == "PROMOCAO");
+                Assert.Equal("POLIURETANO", promocao.LINHATINTA);
+                Assert.Equal(2.5, promocao.PERCENTUAL);
+                Assert.Equal("TODAS", bll.ObterDados().Single(x => x.IDEVENTOCUSTO == 1).LINHATINTA);
+
+                promocao.PERCENTUAL = 5;
+                bll.Salvar(promocao);
+                Assert.Equal(5, bll.ObterDados().Single(x => x.IDEVENTOCUSTO == promocao.IDEVENTOCUSTO).PERCENTUAL);
+
+                // A new event may not take a priority already used.
+                Assert.Throws<CustomExceptionHandler>(() => bll.Salvar(new EventoCustoWrapper { DESCRICAO = "OUTRO", PRIORIDADE = 2, OPERACAO = "Desconto" }));
+
+                bll.Excluir(promocao);
+                Assert.Equal(new[] { 1 }, bll.ObterDados().Select(x => x.IDEVENTOCUSTO));
+            }
+        }
+
+        [Fact]
+        public void EventoDeCustoMudaOPrecoDaFormula()
+        {
+            using (var banco = new BancoTeste())
+            {
+                banco.Executar(Catalogo.Sql);
+                var evento = new EventoCustoBLL().ObterDados().Single();
+                evento.PERCENTUAL = 20;
+                new EventoCustoBLL().Salvar(evento);
+
+                var bll = new FormulaBLL(false) { _desconsiderarResina = true, _desconsiderarDiluente = true };
+                bll._formula = bll.ObterFormula(new FormulaWrapper { IDFORMULA = 1 });
+                bll._embalagem = new EmbalagemBLL().ObterTodos().Single(x => x.IDEMBALAGEM == 1);
+                bll.ObterBasesFormulas();
+                bll.CalcularTotais();
+
+                Assert.Equal(40000.0 / 7 * 0.1 * 1.2, bll._TotalBases, 6);
+                Assert.Equal(24, bll._TotalEmbalagem, 6);
+            }
+        }
+
+        [Fact]
+        public void ModelosDeEtiquetaIncluidosAlteradosEExcluidos()
+        {
+            using (var banco = new BancoTeste())
+            {
+                var bll = new EtiquetaBLL();
+                bll.Salvar(new EtiquetaWrapper { DESCRICAO = "PIMACO", ALTURA = 2.5f, LARGURA = 6.6f, COLUNAS = 3, LINHAS = 10, DISTANCIAHORIZONTAL = 0.3f, DISTANCIAVERTICAL = 0, MARGEMDOCSUPERIOR = 1, MARGEMDOCESQUERDA = 2 });
+                var etiqueta = Assert.Single(bll.ObterTodos());
+                Assert.Equal(2.5f, etiqueta.ALTURA);
+                Assert.Equal(3, etiqueta.COLUNAS);
+
+                etiqueta.LARGURA = 7.2f;
+                bll.Salvar(etiqueta);
+                Assert.Equal(7.2f, Assert.Single(bll.ObterTodos()).LARGURA);
+
+                bll.Excluir(etiqueta);
+                Assert.Empty(bll.ObterTodos());
+            }
+        }
+    }
+}
