@@ -25,6 +25,20 @@ namespace Exceptions
         [Description("ApplicationSuccess")]
         ApplicationSuccess = 7,
         [Description("ApplicationError")]
-        ApplicationError = 8
+        ApplicationError = 8,
+        [Description("Aviso")]
+        Aviso = 9,
+        [Description("Alerta")]
+        Alerta = 10,
+        [Description("Erro")]
+        Erro = 11,
+        [Description("Exception")]
+        Exception = 12,
+        [Description("Warning")]
+        Warning = 13,
+        [Description("OK")]
+        OK = 14,
+        [Description("Information")]
+        Information = 15
     }
 }

@@ -10,6 +10,14 @@ namespace ZenveVik
     public partial class LoadProgress : Window
     {
         /// <summary>
+        /// The Storyboard declared in LoadProgress.xaml; a resource gets no field of its own.
+        /// </summary>
+        private Storyboard board
+        {
+            get { return (Storyboard)FindResource("board"); }
+        }
+
+        /// <summary>
         /// Detaches before closing so the handler runs only once per subscription.
         /// </summary>
         private void OnAnimationCompleted(object sender, System.EventArgs e)

@@ -4,7 +4,6 @@ using System.Windows.Controls;
 using Model.Wrappers;
 using Business;
 using Business.BLL;
-using Business.DAO;
 using System.Windows.Input;
 using Model;
 using System.Windows.Threading;

@@ -1,5 +1,4 @@
 using Business.BLL;
-using Business.Functions;
 using Model.Wrappers;
 using System;
 using System.Collections.Generic;

@@ -3,7 +3,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using Business;
-using Business.DAO;
 using Model;
 using Model.Wrappers;
 using ZenveVik.SystemZenveVik;

@@ -4,7 +4,6 @@ using System.Drawing.Printing;
 using System.Drawing;
 using System.Windows.Forms;
 using Model.Wrappers;
-using Model.Base;
 using Business.BLL;
 using Exceptions;
 namespace ZenveVik.Paginas.Sistema
