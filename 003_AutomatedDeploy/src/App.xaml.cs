@@ -28,6 +28,7 @@ namespace AutomatedDeploy
 
         protected override void OnStartup(StartupEventArgs e)
         {
+            (Current as App)._Log = new ZenveVikLog();
             try
             {
                 Initialize();       

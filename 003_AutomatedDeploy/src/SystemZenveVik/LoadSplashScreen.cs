@@ -3,6 +3,7 @@ using System.Windows;
 using System.Windows.Threading;
 using System.ComponentModel;
 using System;
+using ProgressChangedEventArgs = Business.Commom.ProgressChangedEventArgs;
 
 namespace AutomatedDeploy.SystemZenveVik
 {

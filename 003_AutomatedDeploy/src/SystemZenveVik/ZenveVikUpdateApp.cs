@@ -8,6 +8,7 @@ using System.Windows;
 using System.Xml.Linq;
 using System.Diagnostics;
 using AutomatedDeploy.SystemZenveVik;
+using ProgressChangedEventArgs = Business.Commom.ProgressChangedEventArgs;
 
 namespace AutomatedDeploy.SystemZenveVik
 {
