@@ -10,14 +10,34 @@ using ZenveVik.Paginas.Sistema;
 
 namespace ZenveVik.Tests
 {
-    public class EtiquetaTests
+    /// <summary>
+    /// Drives VisualizarEtiqueta as ImpressaoSelecionarEtiqueta does, in an AppDomain of its own:
+    /// ZenveVik.exe, a WPF program, is loaded only there (Mono's WCF client scans the types of
+    /// every assembly loaded in its domain).
+    /// </summary>
+    public class VisualizadorEtiqueta : MarshalByRefObject
     {
         /// <summary>
-        /// Runs GerarPreview as ImpressaoSelecionarEtiqueta does; a timer closes the preview dialog
-        /// it opens. Returns the label text the page draws and the forms that were open.
+        /// Runs GerarPreview; a timer closes the preview dialog it opens. Returns the label text
+        /// the page draws and, on the next lines, the forms that were open.
         /// </summary>
-        private static string Visualizar(VisualizarEtiqueta visualizar, List<string> janelas)
+        public string Visualizar(bool comFormula)
         {
+            var visualizar = new VisualizarEtiqueta { _etiqueta = new EtiquetaBLL().ObterTodos().First(), _posicao = 2, _quantidade = 0 };
+            if (comFormula)
+            {
+                var formulaBLL = new FormulaBLL(false) { _desconsiderarResina = true, _desconsiderarDiluente = true };
+                var formula = formulaBLL.ObterFormula(new FormulaWrapper { IDFORMULA = 1 });
+                formulaBLL._formula = formula;
+                formulaBLL._embalagem = new EmbalagemBLL().ObterTodos().Single(x => x.IDEMBALAGEM == 1);
+                formulaBLL.ObterBasesFormulas();
+                formulaBLL._volumeEmbalagem = 4;
+                visualizar._formula = formula;
+                visualizar._formulaBLL = formulaBLL;
+                visualizar._linhaTinta = new LinhasTintasBLL().ObterLinhasTintasDisponiveis().Single(x => x.IDLINHATINTA == 1);
+            }
+
+            var janelas = new List<string>();
             var timer = new Timer { Interval = 1500 };
             timer.Tick += (s, e) =>
             {
@@ -30,9 +50,28 @@ namespace ZenveVik.Tests
             timer.Start();
             visualizar.GerarPreview();
             timer.Stop();
-            return (string)typeof(VisualizarEtiqueta).GetField("_textoEtiqueta", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(visualizar);
+            string texto = (string)typeof(VisualizarEtiqueta).GetField("_textoEtiqueta", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(visualizar);
+            return texto + "\n" + string.Join("\n", janelas);
         }
 
+        public static string Executar(bool comFormula)
+        {
+            var setup = new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile };
+            AppDomain dominio = AppDomain.CreateDomain("etiqueta", null, setup);
+            try
+            {
+                var visualizador = (VisualizadorEtiqueta)dominio.CreateInstanceAndUnwrap(typeof(VisualizadorEtiqueta).Assembly.FullName, typeof(VisualizadorEtiqueta).FullName);
+                return visualizador.Visualizar(comFormula);
+            }
+            finally
+            {
+                AppDomain.Unload(dominio);
+            }
+        }
+    }
+
+    public class EtiquetaTests
+    {
         [Fact]
         public void EtiquetaDaFormulaComAsConfiguracoes()
         {
@@ -47,26 +86,9 @@ namespace ZenveVik.Tests
                 });
                 new EtiquetaBLL().Salvar(new EtiquetaWrapper { DESCRICAO = "PIMACO", ALTURA = 25, LARGURA = 66, COLUNAS = 3, LINHAS = 10, DISTANCIAHORIZONTAL = 3, MARGEMDOCSUPERIOR = 10, MARGEMDOCESQUERDA = 5 });
 
-                var formulaBLL = new FormulaBLL(false) { _desconsiderarResina = true, _desconsiderarDiluente = true };
-                var formula = formulaBLL.ObterFormula(new FormulaWrapper { IDFORMULA = 1 });
-                formulaBLL._formula = formula;
-                formulaBLL._embalagem = new EmbalagemBLL().ObterTodos().Single(x => x.IDEMBALAGEM == 1);
-                formulaBLL.ObterBasesFormulas();
-                formulaBLL._volumeEmbalagem = 4;
+                string texto = VisualizadorEtiqueta.Executar(true);
 
-                var visualizar = new VisualizarEtiqueta
-                {
-                    _etiqueta = new EtiquetaBLL().ObterTodos().First(),
-                    _formula = formula,
-                    _formulaBLL = formulaBLL,
-                    _linhaTinta = new LinhasTintasBLL().ObterLinhasTintasDisponiveis().Single(x => x.IDLINHATINTA == 1),
-                    _posicao = 2,
-                    _quantidade = 0,
-                };
-                var janelas = new List<string>();
-                string texto = Visualizar(visualizar, janelas);
-
-                Assert.Contains("PrintPreviewDialog", janelas);
+                Assert.Contains("\nPrintPreviewDialog", texto);
                 Assert.Equal(new[] { "TINTAS TESTE", "FONE 1130000000", "PU - POLIURETANO", "BR-01 - BRANCO ALPINO", "0/0 - 4,000 litros" },
                              texto.Split(new[] { "\r\n" }, StringSplitOptions.None).Take(5));
                 Assert.Contains("B10 - 2.857,10(gr)", texto);
@@ -79,9 +101,9 @@ namespace ZenveVik.Tests
         {
             using (var banco = new BancoTeste())
             {
-                var visualizar = new VisualizarEtiqueta { _etiqueta = new EtiquetaWrapper { ALTURA = 25, LARGURA = 66, COLUNAS = 2, LINHAS = 2 } };
+                new EtiquetaBLL().Salvar(new EtiquetaWrapper { DESCRICAO = "SIMPLES", ALTURA = 25, LARGURA = 66, COLUNAS = 2, LINHAS = 2 });
 
-                string texto = Visualizar(visualizar, new List<string>());
+                string texto = VisualizadorEtiqueta.Executar(false);
 
                 Assert.StartsWith("sem informações - sem informações", texto);
             }

@@ -508,7 +508,7 @@ namespace DataContext
                         if (param.DbType == DbType.DateTime)
                         {
 
-                            value = "'" + Convert.ToDateTime(value).ToString("yyyy-MM-dd hh:mm:ss") + "'" ;
+                            value = "'" + Convert.ToDateTime(value).ToString("yyyy-MM-dd HH:mm:ss") + "'" ;
 
                         }
 
@@ -683,7 +683,7 @@ namespace DataContext
                         if (param.DbType == DbType.DateTime)
                         {
 
-                            value = "'" + Convert.ToDateTime(value).ToString("yyyy-mm-dd hh:MM:ss") + "'";
+                            value = "'" + Convert.ToDateTime(value).ToString("yyyy-MM-dd HH:mm:ss") + "'";
 
 
 
@@ -696,13 +696,14 @@ namespace DataContext
                     }
                         if(name== "DATAATUALIZACAO")
                         {
-                            DateTime data = DateTime.ParseExact(value.ToString().Replace("'", "").Split(' ')[0], "yyyy-dd-MM", System.Globalization.CultureInfo.InvariantCulture);
-                            value = "'" + data.ToString("yyyy-MM-dd hh:MM:ss") + "'";
+                            DateTime data = DateTime.ParseExact(value.ToString().Replace("'", "").Split(' ')[0], "yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture);
+                            value = "'" + data.ToString("yyyy-MM-dd HH:mm:ss") + "'";
                         }
                         
 
                     strSQL = strSQL.Replace(param.ParameterName + " ", value.ToString() + " ");
                     strSQL = strSQL.Replace(param.ParameterName + "\r\n", value.ToString() + "\r\n");
+                    strSQL = strSQL.Replace(param.ParameterName + "\n", value.ToString() + "\n");
                     strSQL = strSQL.Replace(param.ParameterName + ",", value.ToString() + ",");
                     
                 }

@@ -253,8 +253,6 @@ namespace Business.BLL
                     dbsqlite.PrepareObj(arrayFormulasElsato[0][0]);
                     dbsqlite.initTransaction();
 
-                    ProcessaImportacaoFormulaBLL ImportarFormula = new ProcessaImportacaoFormulaBLL();
-
                     int processaCleanList = 1;
                     int processaTransaction = 1;
 
@@ -266,7 +264,7 @@ namespace Business.BLL
                         // the loop.
                         OnProgressoMudou(porcentagem, "Fórmulas (" + countRegisters * splitlineLength * 100 / totalRows + "%) - Faltam " + (totalRows - (countRegisters * splitlineLength)) +" fórmulas para finalizar", max);
                         countRegisters++;
-                        ImportarFormula.UpdateMobileFormulas(lstFormulas.ToArray(), ref lstFormulasCadastradas, ref dbsqlite);
+                        UpdateMobileFormulas(lstFormulas.ToArray(), ref lstFormulasCadastradas, dbsqlite);
 
                         // This runs on the 5th chunk, then the 9th, 13th and so on. The counter is
                         // reset to 1 here and incremented at the end of the loop. Removing
