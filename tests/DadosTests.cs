@@ -48,7 +48,7 @@ namespace ZenveVik.Tests
                 Assert.Equal("novo", banco.Valor("SELECT VALOR FROM CONFIGURACOES WHERE CHAVE = 'Texto'"));
 
                 sql.Delete("CONFIGURACOES", "CHAVE = 'Texto'");
-                Assert.Equal("0", banco.Valor("SELECT COUNT(*) FROM CONFIGURACOES"));
+                Assert.Equal("0", banco.Valor("SELECT COUNT(*) FROM CONFIGURACOES WHERE CHAVE = 'Texto'"));
             }
         }
 

@@ -97,6 +97,21 @@ namespace ZenveVik.Tests
         }
 
         [Fact]
+        public void BancoNovoSemConfiguracoesSalvasImprimeAEtiqueta()
+        {
+            using (var banco = new BancoTeste())
+            {
+                banco.Executar(Catalogo.Sql);
+                new EtiquetaBLL().Salvar(new EtiquetaWrapper { DESCRICAO = "PIMACO", ALTURA = 25, LARGURA = 66, COLUNAS = 3, LINHAS = 10 });
+
+                string texto = VisualizadorEtiqueta.Executar(true);
+
+                Assert.StartsWith("\r\nPU - POLIURETANO\r\nBR-01 - BRANCO ALPINO\r\n0/0 - 4,000 litros\n", texto);
+                Assert.Contains("\nPrintPreviewDialog", texto);
+            }
+        }
+
+        [Fact]
         public void SemFormulaMostraOTextoDeDemonstracao()
         {
             using (var banco = new BancoTeste())

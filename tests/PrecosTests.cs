@@ -108,6 +108,7 @@ namespace ZenveVik.Tests
                 var etiqueta = Assert.Single(bll.ObterTodos());
                 Assert.Equal(2.5f, etiqueta.ALTURA);
                 Assert.Equal(3, etiqueta.COLUNAS);
+                Assert.Equal(2, etiqueta.MARGEMDOCESQUERDA);
 
                 etiqueta.LARGURA = 7.2f;
                 bll.Salvar(etiqueta);

@@ -62,7 +62,7 @@ namespace ZenveVik.Tests
 
                 Assert.Throws<CustomExceptionHandler>(() => new EmpresaBLL().Salvar(empresa));
                 Assert.False(new EmpresaBLL().EmpresaConfigurada());
-                Assert.Empty(new ConfiguracoesBLL().ObterDados());
+                Assert.Equal(8, new ConfiguracoesBLL().ObterDados().Count);
             }
         }
 
@@ -72,13 +72,13 @@ namespace ZenveVik.Tests
             using (var banco = new BancoTeste())
             {
                 var bll = new ConfiguracoesBLL();
-                bll.Salvar(new List<ConfiguracoesWrapper> { new ConfiguracoesWrapper { CHAVE = "ValidadeMeses", VALOR = "6" }, new ConfiguracoesWrapper { CHAVE = "TextoEtiqueta1", VALOR = "LOJA" } });
+                bll.Salvar(new List<ConfiguracoesWrapper> { new ConfiguracoesWrapper { CHAVE = "ValidadeMeses", VALOR = "6" }, new ConfiguracoesWrapper { CHAVE = "DataAtualizacao", VALOR = "01/12/2026" } });
                 bll.Salvar(new List<ConfiguracoesWrapper> { new ConfiguracoesWrapper { CHAVE = "ValidadeMeses", VALOR = "12" } });
 
                 List<ConfiguracoesWrapper> dados = bll.ObterDados();
-                Assert.Equal(2, dados.Count);
+                Assert.Equal(9, dados.Count);
                 Assert.Equal("12", dados.Single(x => x.CHAVE == "ValidadeMeses").VALOR);
-                Assert.Equal("LOJA", bll.ObterValorChave("TextoEtiqueta1").VALOR);
+                Assert.Equal("01/12/2026", bll.ObterValorChave("DataAtualizacao").VALOR);
                 Assert.Equal(string.Empty, bll.ObterValorChave("NaoExiste").VALOR);
             }
         }
@@ -115,7 +115,8 @@ namespace ZenveVik.Tests
                 new SistemaBLL().RestaurarDataBase(copia);
 
                 List<ConfiguracoesWrapper> dados = new ConfiguracoesBLL().ObterDados();
-                Assert.Equal("1", dados.Single().VALOR);
+                Assert.Equal("1", dados.Single(x => x.CHAVE == "Antes").VALOR);
+                Assert.DoesNotContain(dados, x => x.CHAVE == "Depois");
             }
         }
     }

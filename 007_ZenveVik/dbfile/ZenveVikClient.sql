@@ -3,6 +3,9 @@
 -- Precos, quantidades e percentuais sao texto com virgula decimal.
 
 CREATE TABLE CONFIGURACOES (IDCONFIGURACAO INTEGER PRIMARY KEY, CHAVE TEXT, VALOR TEXT);
+-- As oito chaves da tela Configuracoes: "0" (Nao) nas cinco escolhas, textos vazios nas demais.
+INSERT INTO CONFIGURACOES (CHAVE, VALOR) VALUES ('ImprimirBasesEtiquetas', '0'), ('ImprimirEtiquetaReduzida', '0'), ('ImprimirValidadeEtiqueta', '0'), ('ValidadeMeses', ''),
+    ('TextoEtiqueta1', ''), ('TextoEtiqueta2', ''), ('PermitirConcentradas', '0'), ('PermitirRetirarResina', '0');
 
 CREATE TABLE UNIDADESMEDIDAS (IDUNIDADEMEDIDA INTEGER PRIMARY KEY, ABREVIACAO TEXT, DATAATUALIZACAO DATETIME);
 CREATE TABLE UNIDADESMEDIDASIDIOMAS (IDUNIDADEMEDIDA INTEGER, IDIDIOMA INTEGER, DESCRICAO TEXT, DATAATUALIZACAO DATETIME, PRIMARY KEY (IDUNIDADEMEDIDA, IDIDIOMA));

@@ -30,7 +30,7 @@ namespace Persistence.DAO
                                             ETIQUETAS.DISTANCIAHORIZONTAL,
                                             ETIQUETAS.DISTANCIAVERTICAL,
                                             ETIQUETAS.MARGEMDOCSUPERIOR,
-                                            ETIQUETAS.MARGEMDOCESQUERDO
+                                            ETIQUETAS.MARGEMDOCESQUERDO AS MARGEMDOCESQUERDA
                                     FROM    ETIQUETAS";
                 recipe = _sqlite.GetDataTable(query);
                 return new List<EtiquetaWrapper>().FromDataReader<EtiquetaWrapper>(recipe).ToList<EtiquetaWrapper>();
@@ -59,7 +59,7 @@ namespace Persistence.DAO
                 dados.Add("DISTANCIAVERTICAL",      etiqueta.DISTANCIAVERTICAL.ToString());
                 dados.Add("MARGEMDOCSUPERIOR",      etiqueta.MARGEMDOCSUPERIOR.ToString());
                 // The column is MARGEMDOCESQUERDO, while the wrapper property is
-                // MARGEMDOCESQUERDA.
+                // MARGEMDOCESQUERDA; ObterTodos reads it back under the wrapper's name.
                 dados.Add("MARGEMDOCESQUERDO",      etiqueta.MARGEMDOCESQUERDA.ToString());
 
                 if (etiqueta.IDETIQUETA == 0)
