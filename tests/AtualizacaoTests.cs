@@ -65,6 +65,7 @@ namespace ZenveVik.Tests
                 var formulaBLL = new FormulaBLL(false);
                 formulaBLL._formula = formulaBLL.ObterFormula(new FormulaWrapper { IDFORMULA = 1 });
                 formulaBLL._embalagem = new EmbalagemBLL().ObterTodos().Single(x => x.IDEMBALAGEM == 1);
+                formulaBLL._volumeEmbalagem = 4;
                 formulaBLL.ObterBasesFormulas();
                 formulaBLL.CalcularTotais();
                 Assert.Equal(new[] { 2857.1, 1428.6 }, formulaBLL._listaBasesFormulas.OrderBy(x => x.ORDEMPESAGEM).Select(x => x.QUANTIDADEBASECOR));

@@ -30,8 +30,8 @@ namespace ZenveVik.Tests
                 var formula = formulaBLL.ObterFormula(new FormulaWrapper { IDFORMULA = 1 });
                 formulaBLL._formula = formula;
                 formulaBLL._embalagem = new EmbalagemBLL().ObterTodos().Single(x => x.IDEMBALAGEM == 1);
-                formulaBLL.ObterBasesFormulas();
                 formulaBLL._volumeEmbalagem = 4;
+                formulaBLL.ObterBasesFormulas();
                 visualizar._formula = formula;
                 visualizar._formulaBLL = formulaBLL;
                 visualizar._linhaTinta = new LinhasTintasBLL().ObterLinhasTintasDisponiveis().Single(x => x.IDLINHATINTA == 1);

@@ -39,14 +39,15 @@ namespace ZenveVik.Tests
             }
         }
 
-        /// <summary>As PesarFormula does: the formula, then the can, then its bases.</summary>
-        private static FormulaBLL Pesar(bool semResinaEDiluente = true)
+        /// <summary>As PesarFormula does: the formula, the can, the typed volume, then its bases.</summary>
+        private static FormulaBLL Pesar(bool semResinaEDiluente = true, double volume = 4)
         {
             var bll = new FormulaBLL(false);
             bll._desconsiderarResina = semResinaEDiluente;
             bll._desconsiderarDiluente = semResinaEDiluente;
             bll._formula = bll.ObterFormula(new FormulaWrapper { IDFORMULA = 1 });
             bll._embalagem = new EmbalagemBLL().ObterTodos().Single(x => x.IDEMBALAGEM == 1);
+            bll._volumeEmbalagem = volume;
             bll.ObterBasesFormulas();
             return bll;
         }
@@ -77,6 +78,23 @@ namespace ZenveVik.Tests
                 bll.CalcularTotais();
                 Assert.Equal(22, bll._TotalEmbalagem, 6);
                 Assert.Equal(40000.0 / 7 * 0.1 * 1.1, bll._TotalBases, 6);
+            }
+        }
+
+        [Fact]
+        public void PesagemNoVolumeDigitado()
+        {
+            using (var banco = new BancoTeste())
+            {
+                banco.Executar(Catalogo.Sql);
+
+                // 1,5 L typed for the 4 L can: 1500 ml over the bases' 700 ml, so 500 g become
+                // 1071,4 g and 250 g become 535,7 g.
+                var bases = Pesar(volume: 1.5)._listaBasesFormulas.OrderBy(x => x.ORDEMPESAGEM).ToList();
+
+                Assert.Equal(1071.4, bases[0].QUANTIDADEBASECOR);
+                Assert.Equal(535.7, bases[1].QUANTIDADEBASECOR);
+                Assert.Equal(500 * 1500.0 / 700 * 0.1 * 1.1, bases[0].PRECO, 6);
             }
         }
 

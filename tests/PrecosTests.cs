@@ -90,6 +90,7 @@ namespace ZenveVik.Tests
                 var bll = new FormulaBLL(false) { _desconsiderarResina = true, _desconsiderarDiluente = true };
                 bll._formula = bll.ObterFormula(new FormulaWrapper { IDFORMULA = 1 });
                 bll._embalagem = new EmbalagemBLL().ObterTodos().Single(x => x.IDEMBALAGEM == 1);
+                bll._volumeEmbalagem = 4;
                 bll.ObterBasesFormulas();
                 bll.CalcularTotais();
 

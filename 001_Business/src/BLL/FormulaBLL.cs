@@ -145,7 +145,7 @@ namespace Business.BLL
             double fatorCalculo;
      
 
-            VolumeEmbalagem = ConverterUnidadeMedida(_embalagem.IDUNIDADEMEDIDA, 62, _embalagem.VOLUME);
+            VolumeEmbalagem = ConverterUnidadeMedida(_embalagem.IDUNIDADEMEDIDA, 62, _volumeEmbalagem);
             
             var lstBases = _listaBasesFormulas.OrderBy(x => x.ORDEMPESAGEM).ToList();
 
