@@ -32,6 +32,50 @@ namespace ZenveVik.Tests
 
                 Assert.Equal("1", banco.Valor("SELECT COUNT(*) FROM MODELOSANOSFABRICACAO"));
                 Assert.Equal("2021", banco.Valor("SELECT ANO FROM MODELOSANOSFABRICACAO WHERE IDMODELOANOFABRICACAO = 7"));
+
+                // AddOrUpdate alone adds a key that is not in the table yet.
+                var novo = new SQLiteDatabase("MODELOSANOSFABRICACAO");
+                Assert.Equal(1, novo.AddOrUpdate(new ModelosAnoFabricacaoWrapper { IDMODELOANOFABRICACAO = 8, IDMODELOMONTADORA = 3, ANO = 2020, IDSTATUS = 1 }));
+                novo.Flush();
+                Assert.Equal("2020", banco.Valor("SELECT ANO FROM MODELOSANOSFABRICACAO WHERE IDMODELOANOFABRICACAO = 8"));
+            }
+        }
+
+        [Fact]
+        public void UpdateEDeletePeloObjeto()
+        {
+            using (var banco = new BancoTeste())
+            {
+                banco.Executar("INSERT INTO MODELOSANOSFABRICACAO VALUES (7, 3, 2019, 1)");
+                var ano = new ModelosAnoFabricacaoWrapper { IDMODELOANOFABRICACAO = 7, IDMODELOMONTADORA = 3, ANO = 2021, IDSTATUS = 1 };
+
+                // Without the bulk transaction the connection the constructor closed is opened again.
+                var sql = new SQLiteDatabase("MODELOSANOSFABRICACAO") { AllowBulkInsert = false };
+                Assert.Equal(1, sql.Update(ano));
+                sql.Flush();
+                Assert.Equal("2021", banco.Valor("SELECT ANO FROM MODELOSANOSFABRICACAO"));
+
+                // A new instance builds the key parameters for Delete itself.
+                var exclusao = new SQLiteDatabase("MODELOSANOSFABRICACAO");
+                Assert.Equal(1, exclusao.Delete(ano));
+                exclusao.Flush();
+                Assert.Equal("0", banco.Valor("SELECT COUNT(*) FROM MODELOSANOSFABRICACAO"));
+            }
+        }
+
+        [Fact]
+        public void UpdatePreareComDataAtualizacaoNula()
+        {
+            using (var banco = new BancoTeste())
+            {
+                banco.Executar("INSERT INTO FORMULAS (IDFORMULA, CODIGOFORMULA, DATAATUALIZACAO) VALUES (1, 1, '2026-01-05 08:00:00')");
+                var formula = new Business.ServiceMobile.FormulaWebServiceWrapper { CODIGOFORMULA = 1 };
+                var sql = new SQLiteDatabase("FORMULAS");
+                sql.PrepareObj(formula);
+
+                banco.Executar(sql.UpdatePreare(formula, "UPDATE [FORMULAS] SET [DATAATUALIZACAO] = :DATAATUALIZACAO WHERE [CODIGOFORMULA] = :CODIGOFORMULA"));
+
+                Assert.Equal("", banco.Valor("SELECT DATAATUALIZACAO FROM FORMULAS"));
             }
         }
 

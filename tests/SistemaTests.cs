@@ -117,6 +117,12 @@ namespace ZenveVik.Tests
                 List<ConfiguracoesWrapper> dados = new ConfiguracoesBLL().ObterDados();
                 Assert.Equal("1", dados.Single(x => x.CHAVE == "Antes").VALOR);
                 Assert.DoesNotContain(dados, x => x.CHAVE == "Depois");
+
+                // A file that is no backup leaves the database as it was.
+                string invalido = Path.Combine(banco.Pasta, "invalido.zenvevik");
+                File.WriteAllText(invalido, "nada");
+                Assert.ThrowsAny<Exception>(() => new SistemaBLL().RestaurarDataBase(invalido));
+                Assert.Equal("1", new ConfiguracoesBLL().ObterValorChave("Antes").VALOR);
             }
         }
     }

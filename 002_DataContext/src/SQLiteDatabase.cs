@@ -155,7 +155,7 @@ namespace DataContext
                 cnn.Open();
                 SQLiteCommand mycommand = new SQLiteCommand(cnn);
                 mycommand.CommandText = sql;
-                IDataReader reader = mycommand.ExecuteReader();
+                IDataReader reader = mycommand.ExecuteReader(CommandBehavior.CloseConnection);
                 return reader;
             }
             catch (Exception e)
@@ -267,6 +267,10 @@ namespace DataContext
 
             _cmd.CommandText = sql;
             _cmd.ExecuteNonQuery();
+            if (CloseConnection != false)
+            {
+                _dbCon.Close();
+            }
 
             return;
 
@@ -557,15 +561,15 @@ namespace DataContext
             _counter++;
             if (_counter == 1)
             {
-
+                if (_dbCon.State != ConnectionState.Open) { _dbCon.Open(); }
                 if (this._allowBulkInsert)
                 {
-                    if (_dbCon.State != ConnectionState.Open) { _dbCon.Open(); }
                     _trans = _dbCon.BeginTransaction();
                 }
                 _cmd = _dbCon.CreateCommand();
                 _cmd.Transaction = _trans;
 
+                this.Parametros(obj);
                 foreach (var param in this._parameters.Values)
                 {
                     _cmd.Parameters.Add(param);
@@ -610,9 +614,9 @@ namespace DataContext
             _counter++;
             if (_counter == 1)
             {
+                if (_dbCon.State != ConnectionState.Open) { _dbCon.Open(); }
                 if (this._allowBulkInsert)
                 {
-                    if (_dbCon.State != ConnectionState.Open) { _dbCon.Open(); }
                     _trans = _dbCon.BeginTransaction();
                 }
                 _cmd = _dbCon.CreateCommand();
@@ -625,6 +629,7 @@ namespace DataContext
             {
                 _cmd.CommandText = CommandTextUpdate;
             }
+            _cmd.Parameters.Clear();
             foreach (var param in this._parameters.Values)
             {
 
@@ -694,7 +699,7 @@ namespace DataContext
                             value = Convert.ToBoolean(value)? 1 : 0;
                         }
                     }
-                        if(name== "DATAATUALIZACAO")
+                        if(name== "DATAATUALIZACAO" && value.ToString() != "null")
                         {
                             DateTime data = DateTime.ParseExact(value.ToString().Replace("'", "").Split(' ')[0], "yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture);
                             value = "'" + data.ToString("yyyy-MM-dd HH:mm:ss") + "'";
@@ -736,6 +741,7 @@ namespace DataContext
 
             this.Parametros(obj);
             _cmd.CommandText = CommandTextSelect;
+            _cmd.Parameters.Clear();
             foreach (var param in this._parameters.Values)
             {
                 String name = _parametersName[param.ParameterName.TrimStart(':')];
@@ -758,6 +764,12 @@ namespace DataContext
             {
                 card.Close();
                 retorno = this.Update(obj, false);
+            }
+            else
+            {
+                card.Close();
+                this.Insert(obj, true, false);
+                retorno = 1;
             }
             try
             {
@@ -1132,7 +1144,13 @@ namespace DataContext
                 case "System.Double":
                     dbType = DbType.Double;
                     break;
+                case "System.Nullable`1[System.Double]":
+                    dbType = DbType.Double;
+                    break;
                 case "System.Boolean":
+                    dbType = DbType.Boolean;
+                    break;
+                case "System.Nullable`1[System.Boolean]":
                     dbType = DbType.Boolean;
                     break;
                 case "NULL":
@@ -1206,7 +1224,6 @@ namespace DataContext
             try
             {
                 FileInfo db = new FileInfo(@"C:\ZenveVik\dbfile\ZenveVikClient.db");
-                db.Delete();
 
                 FileInfo deszip = new FileInfo(path);
 
@@ -1224,6 +1241,7 @@ namespace DataContext
                 }
 
                 FileInfo desfile = new FileInfo(deszip.Directory + @"\" + deszip.Name.Split('.')[0] + ".db");
+                db.Delete();
                 desfile.MoveTo(@"C:\ZenveVik\dbfile\ZenveVikClient.db");
 
 
@@ -1256,6 +1274,10 @@ namespace DataContext
             {
 
                 throw fail;
+            }
+            finally
+            {
+                this._dbCon.Close();
             }
             
         }
