@@ -57,6 +57,8 @@ namespace ZenveVik.Tests
             using (var banco = new BancoTeste())
             {
                 banco.Executar(Catalogo.Sql);
+                // The line's name in a second language gives no second row.
+                banco.Executar("INSERT INTO LINHASTINTASIDIOMAS VALUES (1, 2, 'POLYURETHANE', NULL, NULL)");
                 var bll = new EventoCustoBLL();
 
                 bll.Salvar(new EventoCustoWrapper { DESCRICAO = "PROMOCAO", IDLINHATINTA = 1, PRIORIDADE = 2, PERCENTUAL = 2.5, OPERACAO = "Desconto", EMBALAGEM = false });

@@ -58,8 +58,8 @@ namespace Persistence.DAO
             try
             {
                 // IDLINHATINTA 0 means all paint lines and is shown as 'TODAS'. The description
-                // join has no language filter, so a line with several languages returns one row
-                // per language. Results come ordered by PRIORIDADE.
+                // is the line's name in language 1, so each event is one row. Results come ordered
+                // by PRIORIDADE.
                 string query = @"   SELECT     EVENTOSCUSTOS.IDEVENTOCUSTO,
                                                 EVENTOSCUSTOS.DESCRICAO,
                                                 EVENTOSCUSTOS.IDLINHATINTA,
@@ -75,6 +75,7 @@ namespace Persistence.DAO
                                     FROM        EVENTOSCUSTOS
                                     LEFT JOIN   LINHASTINTASIDIOMAS
                                     ON          LINHASTINTASIDIOMAS.IDLINHATINTA = EVENTOSCUSTOS.IDLINHATINTA
+                                    AND         LINHASTINTASIDIOMAS.IDIDIOMA = 1
                                     LEFT JOIN   LINHASTINTAS
                                     ON          LINHASTINTAS.IDLINHATINTA = LINHASTINTASIDIOMAS.IDLINHATINTA
                                     ORDER BY    EVENTOSCUSTOS.PRIORIDADE";
