@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using Business.BLL;
 using Exceptions;
@@ -71,8 +73,20 @@ namespace ZenveVik.Tests
                 bll.Salvar(promocao);
                 Assert.Equal(5, bll.ObterDados().Single(x => x.IDEVENTOCUSTO == promocao.IDEVENTOCUSTO).PERCENTUAL);
 
-                // A new event may not take a priority already used.
-                Assert.Throws<CustomExceptionHandler>(() => bll.Salvar(new EventoCustoWrapper { DESCRICAO = "OUTRO", PRIORIDADE = 2, OPERACAO = "Desconto" }));
+                // A new event may not take a priority already used; the refusal is logged to the
+                // console before it is thrown.
+                var console = Console.Out;
+                var log = new StringWriter();
+                Console.SetOut(log);
+                try
+                {
+                    Assert.Throws<CustomExceptionHandler>(() => bll.Salvar(new EventoCustoWrapper { DESCRICAO = "OUTRO", PRIORIDADE = 2, OPERACAO = "Desconto" }));
+                    Assert.Contains("Já existe um evento de custo com a prioridade 2.", log.ToString());
+                }
+                finally
+                {
+                    Console.SetOut(console);
+                }
 
                 bll.Excluir(promocao);
                 Assert.Equal(new[] { 1 }, bll.ObterDados().Select(x => x.IDEVENTOCUSTO));

@@ -6,8 +6,9 @@ using System.Globalization;
 namespace Exceptions
 {
     /// <summary>
-    /// Exception that logs itself to the console on a new background thread as soon as it is
-    /// constructed, so every instance is logged even if it is never thrown.
+    /// Exception that logs itself to the console on a new thread as soon as it is constructed, so
+    /// every instance is logged even if it is never thrown. The constructor waits for the log, so
+    /// the text is written before any throw sets the stack trace.
     /// </summary>
     [Serializable]
     public class CustomExceptionHandler : Exception
@@ -29,7 +30,9 @@ namespace Exceptions
             // Falls back to pt-BR and stores it, so later reads of the property see the culture
             // the log thread used; the setter cannot run before this because construction starts
             // the thread.
-            new Thread(DoLog) { CurrentUICulture = _currentUICulture ?? (_currentUICulture = new CultureInfo("pt-BR")) }.Start();
+            Thread log = new Thread(DoLog) { CurrentUICulture = _currentUICulture ?? (_currentUICulture = new CultureInfo("pt-BR")) };
+            log.Start();
+            log.Join();
         }
 
         private void SetCustomsException(EnumLevelException levelException, List<string> customErrorCode)
@@ -39,7 +42,9 @@ namespace Exceptions
             _customErrorCode = customErrorCode;
             _ex = this;
 
-            new Thread(DoLog) { CurrentUICulture = _currentUICulture ?? (_currentUICulture = new CultureInfo("pt-BR")) }.Start();
+            Thread log = new Thread(DoLog) { CurrentUICulture = _currentUICulture ?? (_currentUICulture = new CultureInfo("pt-BR")) };
+            log.Start();
+            log.Join();
         }
 
         public CustomExceptionHandler(EnumLevelException levelException)
@@ -107,8 +112,8 @@ namespace Exceptions
         }
 
         /// <summary>
-        /// Runs on the background thread, possibly after the exception has been thrown and caught.
-        /// ToString includes the message, stack trace and inner exceptions.
+        /// Runs on the log thread while the constructor waits, before the exception can be thrown.
+        /// ToString includes the message and inner exceptions.
         /// </summary>
         private void DoLog()
         {
