@@ -112,6 +112,20 @@ namespace ZenveVik.Tests
 
                 Assert.Equal(40000.0 / 7 * 0.1 * 1.2, bll._TotalBases, 6);
                 Assert.Equal(24, bll._TotalEmbalagem, 6);
+
+                // Tied to line 1 the event changes only the bases of that line, each by its own
+                // value: with resin and diluent (line 2) 900 ml of bases fill the 4 L.
+                evento.IDLINHATINTA = 1;
+                new EventoCustoBLL().Salvar(evento);
+                bll = new FormulaBLL(false);
+                bll._formula = bll.ObterFormula(new FormulaWrapper { IDFORMULA = 1 });
+                bll._embalagem = new EmbalagemBLL().ObterTodos().Single(x => x.IDEMBALAGEM == 1);
+                bll._volumeEmbalagem = 4;
+                bll.ObterBasesFormulas();
+                var bases = bll._listaBasesFormulas.OrderBy(x => x.ORDEMPESAGEM).ToList();
+                Assert.Equal(500 * 4000.0 / 900 * 0.1 * 1.2, bases[0].PRECO, 6);
+                Assert.Equal(250 * 4000.0 / 900 * 0.2 * 1.2, bases[1].PRECO, 6);
+                Assert.Equal(100 * 4000.0 / 900 * 0.1, bases[2].PRECO, 6);
             }
         }
 

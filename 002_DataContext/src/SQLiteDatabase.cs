@@ -277,6 +277,38 @@ namespace DataContext
 
         }
 
+        /// <summary>
+        /// Runs a statement with bound values on the open connection, inside its transaction.
+        /// </summary>
+        /// <param name="sql">The SQL to run.</param>
+        /// <param name="values">Parameter names and their values.</param>
+        public void Execute(string sql, Dictionary<String, Object> values, bool CloseConnection = true)
+        {
+            if (_dbCon == null)
+            {
+                _dbCon = new SQLiteConnection(dbConnection); _cmd = new SQLiteCommand(_dbCon);
+            }
+            if (_dbCon.State != ConnectionState.Open)
+            {
+                _dbCon.Open();
+                _cmd = new SQLiteCommand(_dbCon);
+            }
+
+            _cmd.CommandText = sql;
+            foreach (KeyValuePair<String, Object> value in values)
+            {
+                _cmd.Parameters.AddWithValue(value.Key, value.Value);
+            }
+            _cmd.ExecuteNonQuery();
+            _cmd.Parameters.Clear();
+            if (CloseConnection != false)
+            {
+                _dbCon.Close();
+            }
+
+            return;
+        }
+
         public void OpenConnection()
         {
             _dbCon = new SQLiteConnection(dbConnection);
@@ -615,7 +647,8 @@ namespace DataContext
             if (_counter == 1)
             {
                 if (_dbCon.State != ConnectionState.Open) { _dbCon.Open(); }
-                if (this._allowBulkInsert)
+                // A transaction begun by initTransaction takes the updates too.
+                if (this._allowBulkInsert && _trans == null)
                 {
                     _trans = _dbCon.BeginTransaction();
                 }

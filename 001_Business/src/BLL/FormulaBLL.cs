@@ -170,12 +170,12 @@ namespace Business.BLL
 
                 item.CUSTOGRAMA = Extensions.MathExtensions.Ceiling((item.PRECO / (unidadeMedida * item.DENSIDADEBASE)) / 1000, 4);
 
-                item.PRECO = CalculaValor(Base * item.CUSTOGRAMA);
+                item.PRECO = CalculaValor(Base * item.CUSTOGRAMA, item);
                 item.FALTAPESAR = item.QUANTIDADEBASECOR;
             });
         }
 
-        private double CalculaValor(double valorItem)
+        private double CalculaValor(double valorItem, BasesFormulasWrapper baseFormula)
         {
             if (_listaEventosCustos.Any()) //Existem evetos no sistema?
             {
@@ -187,10 +187,9 @@ namespace Business.BLL
                         {
                             valorItem -= (valorItem / 100) * item.PERCENTUAL;
                         }
-                        else
+                        else if (baseFormula.LINHASTINTAS.Any(y => y.IDLINHATINTA == item.IDLINHATINTA))
                         {
-                            var valorProporcional = ((_listaBasesFormulas.Where(x => x.LINHASTINTAS.Any(y => y.IDLINHATINTA == item.IDLINHATINTA)).Sum(t => t.PRECO)) * (item.PERCENTUAL)) / 100;
-                            valorItem -= valorProporcional;
+                            valorItem -= (valorItem / 100) * item.PERCENTUAL;
                         }
                     }
                     else
@@ -199,10 +198,9 @@ namespace Business.BLL
                         {
                             valorItem += (valorItem / 100) * item.PERCENTUAL;
                         }
-                        else
+                        else if (baseFormula.LINHASTINTAS.Any(y => y.IDLINHATINTA == item.IDLINHATINTA))
                         {
-                            var valorProporcional = ((_listaBasesFormulas.Where(x => x.LINHASTINTAS.Any(y => y.IDLINHATINTA == item.IDLINHATINTA)).Sum(t => t.PRECO)) * (item.PERCENTUAL)) / 100;
-                            valorItem += valorProporcional;
+                            valorItem += (valorItem / 100) * item.PERCENTUAL;
                         }
                     }
                 }
@@ -247,9 +245,9 @@ namespace Business.BLL
                             double pesado;
                             desejado = Math.Round(item.QUANTIDADEBASECOR, 2);
 
-                            Pesado = desejado + ((pDiferenca * desejado) / 100);
+                            double pesadoBase = desejado + ((pDiferenca * desejado) / 100);
 
-                            diferenca = Pesado - desejado;
+                            diferenca = pesadoBase - desejado;
                             desejado = desejado + diferenca;
                             diferenca = diferenca + item.FALTAPESAR;
 

@@ -25,15 +25,13 @@ namespace Business.BLL
                         if (lstFormulasCadastradas.Count() == 0)
                         {
                             //Insert Formula
-                            strSQL = ImportacaoFormulas(strSQLBaseInsert);
-                            executarScript(dbsqlite, strSQL);
+                            executarScript(dbsqlite, strSQLBaseInsert, ImportacaoFormulas());
 
                         }
                         else if (!lstFormulasCadastradas.Exists(x => x.IDFORMULA == _formula.CODIGOFORMULA))
                         {
                             //Insert Formula
-                            strSQL = ImportacaoFormulas(strSQLBaseInsert);
-                            executarScript(dbsqlite, strSQL);
+                            executarScript(dbsqlite, strSQLBaseInsert, ImportacaoFormulas());
                         }
                         else
                         {
@@ -54,37 +52,44 @@ namespace Business.BLL
                     return false;
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                return false;
+                throw ex;
             }
         }
 
-        private string ImportacaoFormulas(string strSQL)
+        /// <summary>
+        /// The values of the insert's parameters; :CODIGOFORMULA fills both IDFORMULA and
+        /// CODIGOFORMULA.
+        /// </summary>
+        private Dictionary<string, object> ImportacaoFormulas()
         {
-            return strSQL.Replace(":CODIGOFORMULA", _formula.CODIGOFORMULA.ToString())
-                         .Replace(":IDLINHATINTA", _formula.IDLINHATINTA.ToString())
-                         .Replace(":IDTIPOCOR", _formula.IDTIPOCOR.ToString())
-                         .Replace(":IDGRUPOCOR", _formula.IDGRUPOCOR.ToString())
-                         .Replace(":IDTIPOFORMULA", _formula.IDTIPOFORMULA.ToString())
-                         .Replace(":IDMONTADORA", _formula.IDMONTADORA.ToString())
-                         .Replace(":PERSONALIZADA", _formula.PERSONALIZADA.ToString())
-                         .Replace(":CODIGOINTERNO", _formula.CODIGOINTERNO)
-                         .Replace(":CODIGOUNIVERSAL", _formula.CODIGOUNIVERSAL)
-                         .Replace(":ANOINICIAL", _formula.ANOINICIAL.ToString())
-                         .Replace(":ANOFINAL", _formula.ANOFINAL.ToString())
-                         .Replace(":QUANTIDADECAMADAS", _formula.QUANTIDADECAMADAS.ToString())
-                         .Replace(":PESOCOR", _formula.PESOCOR)
-                         .Replace(":PESOFORMULA", _formula.PESOFORMULA)
-                         .Replace(":VOLUMEMINIMO", _formula.VOLUMEMINIMO)
-                         .Replace(":LIBERADA", (_formula.LIBERADA ? "1" : "0"))
-                         .Replace(":VERSAO", _formula.VERSAO)
-                         .Replace(":IDFORMULAPAI", _formula.IDFORMULAPAI.ToString())
-                         .Replace(":VOLUME", _formula.VOLUME)
-                         .Replace(":LIBERADOPOR", _formula.LIBERADOPOR)
-                         .Replace(":DESENVOLVIDOPOR", _formula.DESENVOLVIDOPOR)
-                         .Replace(":DATACADASTRO", _formula.DATACADASTRO)
-                         .Replace(":DATAATUALIZACAO", _formula.DATAATUALIZACAO);
+            return new Dictionary<string, object>
+            {
+                { ":CODIGOFORMULA",     _formula.CODIGOFORMULA },
+                { ":IDLINHATINTA",      _formula.IDLINHATINTA },
+                { ":IDTIPOCOR",         _formula.IDTIPOCOR },
+                { ":IDGRUPOCOR",        _formula.IDGRUPOCOR },
+                { ":IDTIPOFORMULA",     _formula.IDTIPOFORMULA },
+                { ":IDMONTADORA",       _formula.IDMONTADORA },
+                { ":PERSONALIZADA",     _formula.PERSONALIZADA },
+                { ":CODIGOINTERNO",     _formula.CODIGOINTERNO },
+                { ":CODIGOUNIVERSAL",   _formula.CODIGOUNIVERSAL },
+                { ":ANOINICIAL",        _formula.ANOINICIAL },
+                { ":ANOFINAL",          _formula.ANOFINAL },
+                { ":QUANTIDADECAMADAS", _formula.QUANTIDADECAMADAS },
+                { ":PESOCOR",           _formula.PESOCOR },
+                { ":PESOFORMULA",       _formula.PESOFORMULA },
+                { ":VOLUMEMINIMO",      _formula.VOLUMEMINIMO },
+                { ":LIBERADA",          (_formula.LIBERADA ? 1 : 0) },
+                { ":VERSAO",            _formula.VERSAO },
+                { ":IDFORMULAPAI",      _formula.IDFORMULAPAI },
+                { ":VOLUME",            _formula.VOLUME },
+                { ":LIBERADOPOR",       _formula.LIBERADOPOR },
+                { ":DESENVOLVIDOPOR",   _formula.DESENVOLVIDOPOR },
+                { ":DATACADASTRO",      _formula.DATACADASTRO },
+                { ":DATAATUALIZACAO",   _formula.DATAATUALIZACAO }
+            };
         }
 
         private void executarScript(SQLiteDatabase dbsqlite, string strSQL)
@@ -92,6 +97,18 @@ namespace Business.BLL
             try
             {
                 dbsqlite.Execute(strSQL, false);
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+
+        private void executarScript(SQLiteDatabase dbsqlite, string strSQL, Dictionary<string, object> valores)
+        {
+            try
+            {
+                dbsqlite.Execute(strSQL, valores, false);
             }
             catch (Exception ex)
             {

@@ -460,16 +460,14 @@ namespace Business.BLL
                 OnProgressoMudou(porcentagem, "Bases Cores Preços", max);
                 Application.DoEvents();
 
-                // This guard and several below test empresalinha, not the array actually imported.
-                // When empresalinha is empty, these tables are skipped even if they have rows.
-                if (wrapper.empresalinha.Count() > 0)
+                if (wrapper.basescoresprecos.Count() > 0)
                     UpdateMobile(wrapper.basescoresprecos, "BASESCORESPRECOS", true);
 
                 porcentagem++;
                 OnProgressoMudou(porcentagem, "Embalagens Preços", max);
                 Application.DoEvents();
 
-                if (wrapper.empresalinha.Count() > 0)
+                if (wrapper.embalagensprecos.Count() > 0)
                 {
                     UpdateMobile(wrapper.embalagensprecos, "EMBALAGENSPRECOS", true);
                 }
@@ -478,7 +476,7 @@ namespace Business.BLL
                 OnProgressoMudou(porcentagem, "Formulas Cliente", max);
                 Application.DoEvents();
 
-                if (wrapper.empresalinha.Count() > 0)
+                if (wrapper.formulascliente.Count() > 0)
                 {
                     var formulasClientes = wrapper.formulascliente.ToList().splitList(50);
                     int processaList = 0;
@@ -497,7 +495,7 @@ namespace Business.BLL
                 OnProgressoMudou(porcentagem, "Bases Formulas Cliente", max);
                 Application.DoEvents();
 
-                if (wrapper.empresalinha.Count() > 0)
+                if (wrapper.basesformulascliente.Count() > 0)
                 {
                     var basesclientesformulas = wrapper.basesformulascliente.ToList().splitList(50);
                     int processaList = 0;
@@ -531,14 +529,14 @@ namespace Business.BLL
                 OnProgressoMudou(porcentagem, "Conversão Unidades de Medidas", max);
                 Application.DoEvents();
 
-                if (wrapper.empresalinha.Count() > 0)
+                if (wrapper.conversaounidadesmedida.Count() > 0)
                     UpdateMobile(wrapper.conversaounidadesmedida, "CONVERSAOUNIDADEMEDIDA", true);
 
                 porcentagem++;
                 OnProgressoMudou(porcentagem, "Eventos Custos", max);
                 Application.DoEvents();
 
-                if (wrapper.empresalinha.Count() > 0)
+                if (wrapper.eventoscusto.Count() > 0)
                     UpdateMobile(wrapper.eventoscusto, "EVENTOSCUSTOS", true);
 
                 List<ConfiguracoesWrapper> lstConfiguracoes = new List<ConfiguracoesWrapper>();
@@ -594,10 +592,9 @@ namespace Business.BLL
                 webRequest.AllowAutoRedirect = false;
                 HttpWebResponse response = (HttpWebResponse)webRequest.GetResponse();
 
-                // A non-OK response is returned here without Close, so its connection stays held
-                // until it is collected.
                 if (response.StatusCode != HttpStatusCode.OK)
                 {
+                    response.Close();
                     return false;
                 }
                 response.Close();
@@ -610,8 +607,8 @@ namespace Business.BLL
         }
 
         /// <summary>
-        /// This is the generic upsert for one table. It returns false for null or empty input and
-        /// for any exception, and never throws.
+        /// This is the generic upsert for one table. It returns false for null or empty input; any
+        /// exception goes on to Atualizar, so the update date is not saved.
         /// </summary>
         private bool UpdateMobile(object[] objetoOrigem, string tabela, Boolean cleanTable = false)
         {
@@ -634,8 +631,8 @@ namespace Business.BLL
 
                         for (int i = 0; i < objetoOrigem.Count(); i++)
                         {
-                            // The row is inserted when AddOrUpdate reports fewer than one affected
-                            // row.
+                            // AddOrUpdate adds the row when its key is new; Insert runs only if it
+                            // reports fewer than one affected row.
                             if (sql.AddOrUpdate(objetoOrigem[i]) < 1)
                             {
                                 sql.Insert(objetoOrigem[i], false, false);
@@ -644,20 +641,20 @@ namespace Business.BLL
                         retorno = true;
                     }
 
-                    catch (Exception)
+                    catch (Exception ex)
                     {
-                        retorno = false;
+                        throw ex;
                     }
                     finally 
                     {
                         // The flush runs whether or not the loop failed, so rows handled before an
-                        // exception are still written. The method then returns false.
+                        // exception are still written before the exception goes on.
                         sql.Flush();
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
-                    retorno = false;
+                    throw ex;
                 }
             }
             else
@@ -712,18 +709,18 @@ namespace Business.BLL
                         retorno = true;
                     }
 
-                    catch (Exception)
+                    catch (Exception ex)
                     {
-                        retorno = false;
+                        throw ex;
                     }
                     finally 
                     {
                         sql.Flush();
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
-                    retorno = false;
+                    throw ex;
                 }
             }
             else
@@ -779,18 +776,18 @@ namespace Business.BLL
                         retorno = true;
                     }
 
-                    catch (Exception)
+                    catch (Exception ex)
                     {
-                        retorno = false;
+                        throw ex;
                     }
                     finally 
                     {
                         sql.Flush();
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
-                    retorno = false;
+                    throw ex;
                 }
             }
             else
@@ -872,9 +869,10 @@ namespace Business.BLL
 
                     retorno = true;
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
-                    retorno = false;
+                    dbsqlite.Flush();
+                    throw ex;
                 }
             }
             else
@@ -926,18 +924,18 @@ namespace Business.BLL
                         retorno = true;
                     }
 
-                    catch (Exception)
+                    catch (Exception ex)
                     {
-                        retorno = false;
+                        throw ex;
                     }
                     finally 
                     {
                         sql.Flush();
                     }
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
-                    retorno = false;
+                    throw ex;
                 }
             }
             else
@@ -974,7 +972,8 @@ namespace Business.BLL
 
                         // The decision is made against the snapshot loaded before the loop. A row
                         // inserted earlier in this same run is not in the list, so a duplicate key
-                        // arriving later in the payload takes the insert branch again.
+                        // arriving later in the payload takes the insert branch again and fails
+                        // the update.
                         if (lstFormulasIdiomas.Exists(x => x.IDFORMULA == formulaIdiomaWS.IDFORMULA && x.IDIDIOMA == formulaIdiomaWS.IDIDIOMA) == false)
                         {
                             executarScript(dbsqlite, dbsqlite.InsertPrepare(formulaIdiomaWS, sqlInsertPrepare));
@@ -986,9 +985,10 @@ namespace Business.BLL
                     }
                     retorno = true;
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
-                    retorno = false;
+                    dbsqlite.Flush();
+                    throw ex;
                 }
             }
             else
@@ -1045,18 +1045,18 @@ namespace Business.BLL
                         retorno = true;
                     }
 
-                    catch (Exception)
+                    catch (Exception ex)
                     {
-                        retorno = false;
+                        throw ex;
                     }
                     finally 
                     {
                         sql.Flush();
                     }
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
-                    retorno = false;
+                    throw ex;
                 }
             }
             else
@@ -1104,9 +1104,10 @@ namespace Business.BLL
                     }
                     retorno = true;
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
-                    retorno = false;
+                    dbsqlite.Flush();
+                    throw ex;
                 }
             }
             else
@@ -1161,18 +1162,18 @@ namespace Business.BLL
                         retorno = true;
                     }
 
-                    catch
+                    catch (Exception ex)
                     {
-                        retorno = false;
+                        throw ex;
                     }
                     finally 
                     {
                         sql.Flush();
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
-                    retorno = false;
+                    throw ex;
                 }
             }
             else
@@ -1220,9 +1221,10 @@ namespace Business.BLL
 
                     retorno = true;
                 }
-                catch
+                catch (Exception ex)
                 {
-                    retorno = false;
+                    dbsqlite.Flush();
+                    throw ex;
                 }
             }
             else
@@ -1233,16 +1235,15 @@ namespace Business.BLL
         }
 
         /// <summary>
-        /// Returns COUNT(*) + 1 for the table. An empty table gives 1, and 10 rows give 11. IFNULL
-        /// never applies because COUNT is never null. If the ids are not contiguous, the value can
-        /// collide with an existing id.
+        /// Returns the highest id (the table's ROWID) + 1, so gaps left by deleted rows are never
+        /// reused. An empty table gives 1.
         /// </summary>
         private int GetNextIdFormula(string tabela)
         {
             int id = 1;
 
             SQLiteDatabase sql = new SQLiteDatabase(tabela);
-            IDataReader dr = sql.GetDataReader("SELECT IFNULL(COUNT(*),1) + 1 AS TOTAL FROM " + tabela);
+            IDataReader dr = sql.GetDataReader("SELECT IFNULL(MAX(ROWID),0) + 1 AS TOTAL FROM " + tabela);
 
             while (dr.Read())
             {
@@ -1259,7 +1260,7 @@ namespace Business.BLL
 
         /// <summary>
         /// Failures from Execute are rethrown, which aborts the calling chunk method. That method
-        /// then returns false.
+        /// flushes what the chunks wrote, which releases the connection, and passes the failure on.
         /// </summary>
         private void executarScript(DataContext.SQLiteDatabase dbsqlite, string strSQL)
         {
