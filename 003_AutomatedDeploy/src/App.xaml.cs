@@ -191,12 +191,13 @@ namespace AutomatedDeploy
             {
                 DirectoryInfo sd = new DirectoryInfo(FileName);
 
-                var everyone = new SecurityIdentifier(WellKnownSidType.WorldSid, null);
-                var everyoneAccount = everyone.Translate(typeof(NTAccount)) as NTAccount;
-                var everyoneStr = everyoneAccount.ToString();
+                // Only the user who runs the update, not everyone, may change the program's files.
+                var usuario = WindowsIdentity.GetCurrent().User;
+                var usuarioAccount = usuario.Translate(typeof(NTAccount)) as NTAccount;
+                var usuarioStr = usuarioAccount.ToString();
 
                 DirectorySecurity ds = sd.GetAccessControl();
-                ds.AddAccessRule(new FileSystemAccessRule(everyoneStr, FileSystemRights.FullControl, InheritanceFlags.ObjectInherit | InheritanceFlags.ContainerInherit, PropagationFlags.None, AccessControlType.Allow));
+                ds.AddAccessRule(new FileSystemAccessRule(usuarioStr, FileSystemRights.FullControl, InheritanceFlags.ObjectInherit | InheritanceFlags.ContainerInherit, PropagationFlags.None, AccessControlType.Allow));
                 
                 sd.SetAccessControl(ds);
             }

@@ -18,7 +18,7 @@ namespace AutomatedDeploy.SystemZenveVik
         public void SetException(Exception ex, bool ShowWindow = true, bool WriteLog = true)
         {
             //Gravar Log...
-            if (ex.InnerException != null)
+            if (WriteLog && ex.InnerException != null)
             {
                 GravarLog(ex.Message, ex.InnerException.Message, ex.StackTrace);
             }

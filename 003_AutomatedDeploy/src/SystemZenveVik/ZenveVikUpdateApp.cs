@@ -50,6 +50,7 @@ namespace AutomatedDeploy.SystemZenveVik
                     OnProgressChanged(Task, "Verificando diretórios para atualizar...");
                     Task++;
                     UpdateDirectory = AppDomain.CurrentDomain.BaseDirectory + "Update\\";
+                    Directory.CreateDirectory(UpdateDirectory);
                     if (ClearDirectory(UpdateDirectory))
                     {
                         OnProgressChanged(Task, "Verificando se existe uma nova versão do sistema...");
@@ -69,8 +70,10 @@ namespace AutomatedDeploy.SystemZenveVik
                                     {
                                         OnProgressChanged(Task, "Atualizando o sistema...");
                                         Task++;
-                                        MoveFiles(UpdateDirectory, AppDomain.CurrentDomain.BaseDirectory);
-                                        OnProgressChanged(Task, "Atualização Concluída!");
+                                        if (MoveFiles(UpdateDirectory, AppDomain.CurrentDomain.BaseDirectory))
+                                        {
+                                            OnProgressChanged(Task, "Atualização Concluída!");
+                                        }
                                     }
                                 }
                             }
@@ -126,6 +129,7 @@ namespace AutomatedDeploy.SystemZenveVik
                     return true;
                 }
 
+                response.Close();
                 return false;
             }
             catch (Exception)
@@ -140,7 +144,7 @@ namespace AutomatedDeploy.SystemZenveVik
                 try
                 {
                     Uri target = new Uri(remotefile);
-                    _webclient.OpenRead(target);
+                    _webclient.OpenRead(target).Close();
                     return true;
                 }
                 catch
@@ -201,7 +205,7 @@ namespace AutomatedDeploy.SystemZenveVik
                         _sw = new Stopwatch();
                         _webclient.DownloadProgressChanged += DownloadProgressChanged;
                         _sw.Start();
-                        _webclient.DownloadFileAsync(source, localfile);
+                        _webclient.DownloadFileTaskAsync(source, localfile).Wait();
                         _sw.Reset();
                     }
                     else
@@ -251,7 +255,12 @@ namespace AutomatedDeploy.SystemZenveVik
                         {
                             throw new IOException("Entrada fora do diretório de destino: " + entry.FullName);
                         }
-                        entry.ExtractToFile(targetPath);
+                        // A folder entry has no name; the folders of a file are made before it.
+                        Directory.CreateDirectory(Path.GetDirectoryName(targetPath));
+                        if (entry.Name.Length > 0)
+                        {
+                            entry.ExtractToFile(targetPath);
+                        }
                     }
                 }
 
@@ -282,10 +291,21 @@ namespace AutomatedDeploy.SystemZenveVik
                     File.Move(updatefiles + userFileInfo.Name, programfiles + userFileInfo.Name);
                 }
 
+                foreach (var di in directories)
+                {
+                    var pasta = new DirectoryInfo(di).Name + "\\";
+                    Directory.CreateDirectory(programfiles + pasta);
+                    if (!MoveFiles(updatefiles + pasta, programfiles + pasta))
+                    {
+                        return false;
+                    }
+                }
+
                 return true;
             }
-            catch
+            catch (Exception ex)
             {
+                (Application.Current as App)._Log.SetException(ex, true, true);
                 return false;
             }
         }
