@@ -162,12 +162,14 @@ namespace ZenveVik
             else if (level == EnumLevelException.OK)
             {
                 this.Title = "ZenveVik - Sucesso";
+                this.imgIcoException.Visibility = Visibility.Hidden;
                 this.imgIcoSuccess.Visibility = Visibility.Visible;
                 lblTitulo.Content = "ZenveVik - Sucesso";
             }
             else
             {
                 this.Title = "ZenveVik - Informação";
+                this.imgIcoException.Visibility = Visibility.Hidden;
                 this.imgIcoInformation.Visibility = Visibility.Visible;
                 lblTitulo.Content = "ZenveVik - Sucesso";
             }

@@ -11,8 +11,8 @@ namespace ZenveVik
         private SystemZenveVik.LoadSplashScreen splash { get; set; }
 
         /// <summary>
-        /// Any failure while building or loading is logged rather than rethrown, so the window
-        /// object is still created.
+        /// A failure while building is logged rather than rethrown, so the window object is still
+        /// created; a failure of the loading steps ends the program.
         /// </summary>
         public MainZenveVik()
         {
@@ -95,7 +95,7 @@ namespace ZenveVik
                 splash.Text("Aguarde... Verificando dados da empresa");
                 Business.BLL.EmpresaBLL objEmpresa = new Business.BLL.EmpresaBLL();
                 // On first run the company dialog is shown modally, and loading resumes only after
-                // it closes. _DadosEmpresa is assigned only in the else branch.
+                // it closes; _DadosEmpresa is then read from what it saved.
                 if (!objEmpresa.EmpresaConfigurada())
                 {
                     this.Dispatcher.Invoke(new Action(() =>
@@ -103,6 +103,7 @@ namespace ZenveVik
                         Paginas.Empresa.DadosEmpresa dados = new Paginas.Empresa.DadosEmpresa();
                         dados.ShowDialog();
                     }));
+                    ((App)Application.Current)._DadosEmpresa = objEmpresa.ObterDadosEmpresa();
                 }
                 else
                 {
@@ -122,7 +123,13 @@ namespace ZenveVik
 
                 ((App)Application.Current)._SysZenveVik.DoEvents();
             }
-            catch (Exception ex) { ((App)Application.Current)._Log.SetException(ex, false, true); }
+            catch (Exception ex)
+            {
+                // Without the page manager the window can't be used: the error is shown and the
+                // program ends.
+                this.Dispatcher.Invoke(new Action(() => { ((App)Application.Current)._Log.SetException(ex, true, true); }));
+                Environment.Exit(-1);
+            }
         }
 
         /// <summary>

@@ -23,6 +23,10 @@ namespace ZenveVik.SystemZenveVik
             try
             {
                 bw.WorkerReportsProgress = true;
+                bw.WorkerSupportsCancellation = true;
+                // Removed first, so a second Initialize does not run them twice.
+                bw.ProgressChanged -= bw_ProgressChanged;
+                bw.RunWorkerCompleted -= bw_RunWorkerCompleted;
                 bw.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(bw_ProgressChanged);
                 bw.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(bw_RunWorkerCompleted);
                 bw.RunWorkerAsync();

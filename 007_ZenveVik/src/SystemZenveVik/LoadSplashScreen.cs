@@ -20,6 +20,7 @@ namespace ZenveVik.SystemZenveVik
         public void Initialize()
         {
             bw.WorkerReportsProgress = true;
+            bw.WorkerSupportsCancellation = true;
             bw.ProgressChanged += new System.ComponentModel.ProgressChangedEventHandler(bw_ProgressChanged);
             bw.RunWorkerCompleted += new System.ComponentModel.RunWorkerCompletedEventHandler(bw_RunWorkerCompleted);
             bw.RunWorkerAsync();
@@ -31,6 +32,11 @@ namespace ZenveVik.SystemZenveVik
         void bw_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             splashScreen.Hide();
+            // A failure of the work is shown, not taken for a finished load.
+            if (e.Error != null)
+            {
+                ((App)Application.Current)._Log.SetException(e.Error, true, true);
+            }
             complete = true;
         }
         void bw_ProgressChanged(object sender, System.ComponentModel.ProgressChangedEventArgs e)

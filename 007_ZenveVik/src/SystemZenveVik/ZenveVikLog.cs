@@ -32,9 +32,9 @@ namespace ZenveVik.SystemZenveVik
                 janela.ShowDialog();
             }
 
-            // When there is an inner exception, the entry is always written; WriteLog decides only
-            // when there is none. Only the first inner exception's message is recorded.
-            if (ex.InnerException != null)
+            // WriteLog decides whether the entry is written. Only the first inner exception's
+            // message is recorded.
+            if (WriteLog && ex.InnerException != null)
                 GravarLog(ex.Message, ex.InnerException.Message, ex.StackTrace);
             else
             {
@@ -56,7 +56,7 @@ namespace ZenveVik.SystemZenveVik
                 janela.ShowDialog();
             }
 
-            if (ex.InnerException != null)
+            if (WriteLog && ex.InnerException != null)
                 GravarLog(ex.Message, ex.InnerException.Message, ex.StackTrace);
             else
             {

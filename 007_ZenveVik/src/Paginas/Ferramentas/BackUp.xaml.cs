@@ -68,10 +68,8 @@ namespace ZenveVik.Paginas.Ferramentas
                         // Any answer but Yes leaves the pages open and takes no backup.
                         if (_mQuestion.GetQuestion() == System.Windows.Forms.DialogResult.Yes)
                         {
-                            // Only queued, so the other pages close after this handler returns,
-                            // which is after the backup below.
-                            Application.Current.Dispatcher.BeginInvoke(
-                                 new Action(() => { main._mPages.FecharPaginaPaginasExcetoEsta(this); }), DispatcherPriority.Background);
+                            // The other pages close before the backup below.
+                            main._mPages.FecharPaginaPaginasExcetoEsta(this);
 
                             new SistemaBLL().BackUpDataBase(txtCaminhoBackup.Text);
 

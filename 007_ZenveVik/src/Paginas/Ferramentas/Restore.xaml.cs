@@ -76,10 +76,8 @@ namespace ZenveVik.Paginas.Ferramentas
                         // Any answer but Yes restores nothing.
                         if (_mQuestion.GetQuestion() == System.Windows.Forms.DialogResult.Yes)
                         {
-                            // Only queued, so the other pages close after this handler returns,
-                            // which is after the restore below.
-                            Application.Current.Dispatcher.BeginInvoke(
-                                 new Action(() => { main._mPages.FecharPaginaPaginasExcetoEsta(this); }), DispatcherPriority.Background);
+                            // The other pages close before the restore below.
+                            main._mPages.FecharPaginaPaginasExcetoEsta(this);
 
                             new SistemaBLL().RestaurarDataBase(caminhoArquivo);
 

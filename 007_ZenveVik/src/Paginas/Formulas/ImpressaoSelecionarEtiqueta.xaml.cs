@@ -68,7 +68,14 @@ namespace ZenveVik.Paginas.Formulas
 
         private void cmdImprimir_Click(object sender, RoutedEventArgs e)
         {
-            ImprimirEtiqueta();
+            try
+            {
+                ImprimirEtiqueta();
+            }
+            catch (Exception Err)
+            {
+                ((App)Application.Current)._Log.SetException(Err, true, true);
+            }
         }
 
         private void imgHelp_PreviewMouseDown(object sender, MouseButtonEventArgs e)

@@ -204,10 +204,9 @@ namespace ZenveVik.Paginas.Formulas
                 if (((Model.Wrappers.ModelosAnoFabricacaoWrapper)cboAnosModelos.SelectedItem) != null && ((Model.Wrappers.ModelosAnoFabricacaoWrapper)cboAnosModelos.SelectedItem).IDMODELOANOFABRICACAO > 0)
                     listaFormulas = listaFormulas.Where(x => x.ANO == ((Model.Wrappers.ModelosAnoFabricacaoWrapper)cboAnosModelos.SelectedItem).ANO).ToList();
 
-                // This key is shorter than the one in LoadListaFormulas, because it has no VERSAO
-                // or MONTADORA. Rows that differ only in version or maker therefore show as one
-                // row here.
-                gridDados.ItemsSource = listaFormulas.GroupBy(e => new { e.CODIGOFORMULA, e.CODIGOUNIVERSAL, e.DESCRICAO, e.LINHATINTA, e.ANOINICIAL, e.ANOFINAL, e.TIPOFORMULA }).Select(t => t.First()).ToList();
+                // The same key as in LoadListaFormulas, so rows that differ in version or maker
+                // stay apart here too.
+                gridDados.ItemsSource = listaFormulas.GroupBy(e => new { e.CODIGOFORMULA, e.CODIGOUNIVERSAL, e.DESCRICAO, e.LINHATINTA, e.ANOINICIAL, e.ANOFINAL, e.TIPOFORMULA, e.VERSAO, e.MONTADORA }).Select(t => t.First()).ToList();
                 AtualizarContador();
             }
             catch (Exception ex)
@@ -317,7 +316,8 @@ namespace ZenveVik.Paginas.Formulas
         {
             try
             {
-                if (cboLinhasTintas.SelectedValue != null)
+                // The combos are filled before the formulas; until then there is nothing to search.
+                if (cboLinhasTintas.SelectedValue != null && _dadosGrid != null)
                 {
                     Pesquisar();
                     AtualizarContador();
@@ -384,16 +384,19 @@ namespace ZenveVik.Paginas.Formulas
         {
             try
             {
-                if (cboMontadoras.SelectedValue != null)
+                if (cboMontadoras.SelectedValue != null && _dadosGrid != null)
                 {
                     // Replacing the source with an empty list drops any year selection, so a year
                     // from the previous maker or model stops filtering.
                     if (cboAnosModelos.Items.Count > 0)
                         cboAnosModelos.ItemsSource = new List<Model.Wrappers.ModelosAnoFabricacaoWrapper>();
 
-                    // The "all" maker (id 0) does not reload cboModelos.
+                    // The "all" maker (id 0) empties cboModelos, so no model of another maker
+                    // keeps filtering.
                     if (((Model.Wrappers.MontadoraWrapper)cboMontadoras.SelectedItem).IDMONTADORA > 0)
                         LoadModelos((Model.Wrappers.MontadoraWrapper)cboMontadoras.SelectedItem);
+                    else
+                        cboModelos.ItemsSource = new List<Model.Wrappers.ModelosMontadorasWrapper>();
 
                     Pesquisar();
                     AtualizarContador();

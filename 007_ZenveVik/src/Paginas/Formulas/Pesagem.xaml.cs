@@ -51,7 +51,7 @@ namespace ZenveVik.Paginas.Formulas
             // Selecting the first row also raises SelectionChanged, which fills lblNomeBase.
             gridItens.SelectedIndex = 0;
             lblQuantidadeAPesar.Content = Math.Round(((BasesFormulasWrapper)gridItens.SelectedItem).FALTAPESAR, 2);
-            txtQuantidadePEsada.Text = Math.Round(((BasesFormulasWrapper)gridItens.SelectedItem).FALTAPESAR, 2).ToString();
+            txtQuantidadePEsada.Text = Math.Round(((BasesFormulasWrapper)gridItens.SelectedItem).FALTAPESAR, 2).ToString(new CultureInfo("pt-BR"));
             txtQuantidadePEsada.Focus();
             // Selecting the whole suggested amount lets typing replace it.
             txtQuantidadePEsada.Select(0, txtQuantidadePEsada.Text.Length);
@@ -90,7 +90,7 @@ namespace ZenveVik.Paginas.Formulas
                 }
 
                 lblQuantidadeAPesar.Content = Math.Round(((BasesFormulasWrapper)gridItens.SelectedItem).FALTAPESAR, 2);
-                txtQuantidadePEsada.Text = Math.Round(((BasesFormulasWrapper)gridItens.SelectedItem).FALTAPESAR, 2).ToString();
+                txtQuantidadePEsada.Text = Math.Round(((BasesFormulasWrapper)gridItens.SelectedItem).FALTAPESAR, 2).ToString(new CultureInfo("pt-BR"));
                 txtQuantidadePEsada.Focus();
                 txtQuantidadePEsada.Select(0, txtQuantidadePEsada.Text.Length);
             }
@@ -104,12 +104,14 @@ namespace ZenveVik.Paginas.Formulas
             try{
                 BasesFormulasWrapper it = (BasesFormulasWrapper)gridItens.SelectedValue;
                 // Reassigning ItemsSource re-runs the ordered query, so the grid shows the
-                // FALTAPESAR values just recalculated by CalcularPesagem.
-                _formulaBLL.CalcularPesagem(it, Convert.ToDouble(txtQuantidadePEsada.Text));
+                // FALTAPESAR values just recalculated by CalcularPesagem. The amount is typed with
+                // a decimal comma, the only one the input filter lets through.
+                _formulaBLL.CalcularPesagem(it, Convert.ToDouble(txtQuantidadePEsada.Text, new CultureInfo("pt-BR")));
                 gridItens.ItemsSource = _formulaBLL._listaBasesFormulas.OrderBy(x => x.ORDEMPESAGEM);
             }
             catch (Exception ex){
-                ((App)Application.Current)._Log.SetException(ex, true, true);
+                // The caller logs it and stays on this base.
+                throw ex;
             }
         }
 
@@ -133,7 +135,7 @@ namespace ZenveVik.Paginas.Formulas
                 if (e.AddedItems.Count > 0){
                     lblNomeBase.Content = ((BasesFormulasWrapper) e.AddedItems[0]).CODIGOINTERNO;
                     lblQuantidadeAPesar.Content = Math.Round(((BasesFormulasWrapper) e.AddedItems[0]).FALTAPESAR, 2);
-                    txtQuantidadePEsada.Text = Math.Round(((BasesFormulasWrapper) e.AddedItems[0]).FALTAPESAR, 2).ToString();
+                    txtQuantidadePEsada.Text = Math.Round(((BasesFormulasWrapper) e.AddedItems[0]).FALTAPESAR, 2).ToString(new CultureInfo("pt-BR"));
                 }
             }
             catch (Exception ex) {

@@ -409,44 +409,54 @@ namespace ZenveVik.Paginas.Formulas
         private void cmdImprimirFormula_Click(object sender, RoutedEventArgs e)
         {
 
-            var rpt = new RelatorioDadosFormulasWrapper();
-
-            rpt.DESCRICAO = _formula.DESCRICAO;
-            rpt.ANOINICIAL = _formula.ANOINICIAL;
-            rpt.ANOFINAL = _formula.ANOFINAL;
-            rpt.EMBALAGEM = _formulaBLL._embalagem.DESCRICAO;
-            rpt.VOLUME = this.txtVolumeDesejado.Text;
-            rpt.LINHATINTA = _listaLinhaTinta.FirstOrDefault(x => x.IDLINHATINTA == ((LinhasTintasWrapper)this.cboLinhasTintas.SelectedItem).IDLINHATINTA).DESCRICAO;
-            rpt.TOTALBASES = _formulaBLL._TotalBases;
-            rpt.TOTALEMBALAGEM = _formulaBLL._TotalEmbalagem;
-
-            //Acumulado
-            List<BasesFormulasWrapper> teste = _formulaBLL._listaBasesFormulas.OrderBy(x => x.ORDEMPESAGEM).ToList();
-
-            // Running total in weighing order, e.g. quantities 10, 5 and 2 give ACUMULADO values
-            // 10, 15 and 17.
-            double acumulado = 0;
-            double valorItem = 0;
-            teste.OrderBy(x => x.ORDEMPESAGEM).ToList().ForEach(item => 
+            try
             {
 
-                valorItem = item.QUANTIDADEBASECOR;
-                item.ACUMULADO = item.QUANTIDADEBASECOR + acumulado;
-                acumulado = acumulado + valorItem;
+                var rpt = new RelatorioDadosFormulasWrapper();
 
-            });
+                rpt.DESCRICAO = _formula.DESCRICAO;
+                rpt.ANOINICIAL = _formula.ANOINICIAL;
+                rpt.ANOFINAL = _formula.ANOFINAL;
+                rpt.EMBALAGEM = _formulaBLL._embalagem.DESCRICAO;
+                rpt.VOLUME = this.txtVolumeDesejado.Text;
+                rpt.LINHATINTA = _listaLinhaTinta.FirstOrDefault(x => x.IDLINHATINTA == ((LinhasTintasWrapper)this.cboLinhasTintas.SelectedItem).IDLINHATINTA).DESCRICAO;
+                rpt.TOTALBASES = _formulaBLL._TotalBases;
+                rpt.TOTALEMBALAGEM = _formulaBLL._TotalEmbalagem;
 
-            // At Background priority the report page opens only after the current click has
-            // finished processing.
-            Application.Current.Dispatcher.BeginInvoke((Action)(() =>
+                //Acumulado
+                List<BasesFormulasWrapper> teste = _formulaBLL._listaBasesFormulas.OrderBy(x => x.ORDEMPESAGEM).ToList();
+
+                // Running total in weighing order, e.g. quantities 10, 5 and 2 give ACUMULADO values
+                // 10, 15 and 17.
+                double acumulado = 0;
+                double valorItem = 0;
+                teste.OrderBy(x => x.ORDEMPESAGEM).ToList().ForEach(item => 
                 {
 
-                    MainZenveVik main = (MainZenveVik)Application.Current.MainWindow;
-                    RelatorioFormula rel = new RelatorioFormula();
-                    rel.CarregarDados(rpt, _formulaBLL._listaBasesFormulas);
-                    main._mPages.CarregarNovaPagina(rel, true);
+                    valorItem = item.QUANTIDADEBASECOR;
+                    item.ACUMULADO = item.QUANTIDADEBASECOR + acumulado;
+                    acumulado = acumulado + valorItem;
 
-                }), System.Windows.Threading.DispatcherPriority.Background, null);
+                });
+
+                // At Background priority the report page opens only after the current click has
+                // finished processing.
+                Application.Current.Dispatcher.BeginInvoke((Action)(() =>
+                    {
+
+                        MainZenveVik main = (MainZenveVik)Application.Current.MainWindow;
+                        RelatorioFormula rel = new RelatorioFormula();
+                        rel.CarregarDados(rpt, _formulaBLL._listaBasesFormulas);
+                        main._mPages.CarregarNovaPagina(rel, true);
+
+                    }), System.Windows.Threading.DispatcherPriority.Background, null);
+
+            } catch (Exception erro)
+            {
+
+                (Application.Current as App)._Log.SetException(erro, true, true);
+
+            }
         }
 
         private void cmdModelosAnos_Click(object sender, RoutedEventArgs e)
@@ -547,20 +557,30 @@ namespace ZenveVik.Paginas.Formulas
         private void cmdImprimirEtiqueta_Click(object sender, RoutedEventArgs e)
         {
        
-            var janela = new ImpressaoSelecionarEtiqueta() 
+            try
             {
 
-                _formula = this._formula,
-                _formulaBLL = this._formulaBLL,
-                _linhaTinta = this._linhaTinta
-               
-            };
+                var janela = new ImpressaoSelecionarEtiqueta() 
+                {
 
-            // This writes the current box text into the shared _formulaBLL, so a volume typed
-            // without pressing Enter still applies to the label and to later calculations. Empty
-            // or non-numeric text throws here, and nothing catches it.
-            janela._formulaBLL._volumeEmbalagem = Convert.ToDouble(this.txtVolumeDesejado.Text);
-            janela.ShowDialog();
+                    _formula = this._formula,
+                    _formulaBLL = this._formulaBLL,
+                    _linhaTinta = this._linhaTinta
+               
+                };
+
+                // This writes the current box text into the shared _formulaBLL, so a volume typed
+                // without pressing Enter still applies to the label and to later calculations. Empty
+                // or non-numeric text throws here; the error is logged and no label window opens.
+                janela._formulaBLL._volumeEmbalagem = Convert.ToDouble(this.txtVolumeDesejado.Text);
+                janela.ShowDialog();
+
+            } catch (Exception erro)
+            {
+
+                (Application.Current as App)._Log.SetException(erro, true, true);
+
+            }
 
         }
 

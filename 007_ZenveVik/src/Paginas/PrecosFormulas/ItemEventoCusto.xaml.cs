@@ -46,9 +46,9 @@ namespace ZenveVik.Paginas.PrecosFormulas
             // Id 0 is the "all lines" entry. It is the default selection and is saved like any
             // other line id.
             listaLinhas.Add(new LinhasTintasWrapper() { IDLINHATINTA = 0, DESCRICAO = "- TODAS AS LINHAS -" });
-            // ItemsSource is assigned through BeginInvoke, so the list appears only when the
-            // dispatcher runs the queued work, after this method returns.
-            cboLinha.Dispatcher.BeginInvoke(new Action(delegate
+            // ItemsSource is assigned through Invoke, so the list and its value path are in place
+            // before the default and the stored line are selected.
+            cboLinha.Dispatcher.Invoke(new Action(delegate
             {
                 cboLinha.ItemsSource = listaLinhas.OrderBy(x => x.DESCRICAO);
                 cboLinha.DisplayMemberPath = "DESCRICAO";

@@ -67,10 +67,11 @@ namespace ZenveVik.Paginas.PrecosFormulas
                 {
                     precoBase.IDLINHATINTA = Convert.ToInt32(cboLinhasTintas.SelectedValue);
                 }
-                // There are two separate fetches. _dadosGrid keeps the full result that Pesquisar
-                // filters from; _dados holds what the grid shows and what Reajuste receives.
+                // _dadosGrid keeps the full result that Pesquisar filters from; _dados holds what the
+                // grid shows and what Reajuste receives. Both hold the same rows, so an edit in the
+                // grid is seen by a later search and by Reajuste.
                 _dadosGrid = _precoBaseFormula.ObterDados(precoBase);
-                _dados = _precoBaseFormula.ObterDados(precoBase);
+                _dados = _dadosGrid.ToList();
 
             }));
         }

@@ -140,7 +140,7 @@ namespace ZenveVik.Paginas.Sistema
 
         /// <summary>
         /// Shared filter for every numeric box: a keystroke passes only when its last character is
-        /// a digit, otherwise Handled = true blocks it.
+        /// a digit, or when it is the box's first comma; otherwise Handled = true blocks it.
         /// </summary>
         private void TrataCampo(object sender, System.Windows.Input.TextCompositionEventArgs e)
         {
@@ -148,7 +148,7 @@ namespace ZenveVik.Paginas.Sistema
 
             if (e.Text == "," && !((System.Windows.Controls.TextBox)sender).Text.Contains(","))
             {
-                TestPoint = false;
+                TestPoint = true;
             }
             if (char.IsDigit(e.Text, e.Text.Length - 1) | TestPoint)
             {

@@ -55,6 +55,9 @@ namespace ZenveVik.Paginas.Sistema
                 MessageBox.Show(ex.ToString());
             }
 
+            dlg.Dispose();
+            doc.Dispose();
+
             // The form closes once the preview dialog returns, whether or not it failed.
             this.Close();
         }
@@ -161,7 +164,7 @@ namespace ZenveVik.Paginas.Sistema
                             var texto = string.Format("{0} - {1}(gr)", b.CODIGOINTERNO, b.QUANTIDADEBASECOR.ToString("N2"));
                             // Bases are listed two per line: the first entry is padded to the
                             // right and the next is appended after it.
-                            _textoEtiqueta += "\r\n" + texto.PadRight((45 - texto.Length), ' ');
+                            _textoEtiqueta += "\r\n" + texto.PadRight(45, ' ');
                             var texto2 = (string.Format("{0} - {1}(gr)", d.CODIGOINTERNO, d.QUANTIDADEBASECOR.ToString("N2")));
                             _textoEtiqueta += texto2;
                         }
@@ -250,7 +253,10 @@ namespace ZenveVik.Paginas.Sistema
 
                     // The border is drawn for every cell, printed or not, so the whole sheet
                     // layout is visible.
-                    e.Graphics.DrawRectangle(new Pen(Color.Black, 0.3f), proximoPontoCentralHorizontal, proximoPontoCentralVertical, largura, altura);
+                    using (Pen caneta = new Pen(Color.Black, 0.3f))
+                    {
+                        e.Graphics.DrawRectangle(caneta, proximoPontoCentralHorizontal, proximoPontoCentralVertical, largura, altura);
+                    }
 
                     posicao++;
                     proximoPontoCentralHorizontal += largura + distanciaHorizontal;
@@ -259,6 +265,8 @@ namespace ZenveVik.Paginas.Sistema
 
             }
 
+            printFont.Dispose();
+            brush.Dispose();
         }
 
         public static double CmToPixel(Control sender, double Centimeter)
