@@ -225,12 +225,13 @@ namespace DataContext
 
 
         /// <summary>
-        /// Runs a statement with bound values and closes the connection.
+        /// Runs a statement with bound values, on the open connection and inside its transaction,
+        /// and closes the connection unless told not to.
         /// </summary>
         /// <param name="sql">The SQL to run.</param>
         /// <param name="values">Parameter names and their values.</param>
         /// <returns>An Integer containing the number of rows updated.</returns>
-        private int ExecuteNonQuery(string sql, Dictionary<String, Object> values)
+        public int ExecuteNonQuery(string sql, Dictionary<String, Object> values, bool CloseConnection = true)
         {
             if (_dbCon == null)
             {
@@ -248,7 +249,10 @@ namespace DataContext
                 command.Parameters.AddWithValue(value.Key, value.Value);
             }
             int x = command.ExecuteNonQuery();
-            _dbCon.Close();
+            if (CloseConnection != false)
+            {
+                _dbCon.Close();
+            }
             return x;
         }
 
@@ -275,38 +279,6 @@ namespace DataContext
             return;
 
 
-        }
-
-        /// <summary>
-        /// Runs a statement with bound values on the open connection, inside its transaction.
-        /// </summary>
-        /// <param name="sql">The SQL to run.</param>
-        /// <param name="values">Parameter names and their values.</param>
-        public void Execute(string sql, Dictionary<String, Object> values, bool CloseConnection = true)
-        {
-            if (_dbCon == null)
-            {
-                _dbCon = new SQLiteConnection(dbConnection); _cmd = new SQLiteCommand(_dbCon);
-            }
-            if (_dbCon.State != ConnectionState.Open)
-            {
-                _dbCon.Open();
-                _cmd = new SQLiteCommand(_dbCon);
-            }
-
-            _cmd.CommandText = sql;
-            foreach (KeyValuePair<String, Object> value in values)
-            {
-                _cmd.Parameters.AddWithValue(value.Key, value.Value);
-            }
-            _cmd.ExecuteNonQuery();
-            _cmd.Parameters.Clear();
-            if (CloseConnection != false)
-            {
-                _dbCon.Close();
-            }
-
-            return;
         }
 
         public void OpenConnection()

@@ -108,7 +108,7 @@ namespace Business.BLL
         {
             try
             {
-                dbsqlite.Execute(strSQL, valores, false);
+                dbsqlite.ExecuteNonQuery(strSQL, valores, false);
             }
             catch (Exception ex)
             {
