@@ -22,7 +22,7 @@ namespace ZenveVik.Tests
                 var ano = new ModelosAnoFabricacaoWrapper { IDMODELOANOFABRICACAO = 7, IDMODELOMONTADORA = 3, ANO = 2019, IDSTATUS = 1 };
                 foreach (int valor in new[] { 2019, 2021 })
                 {
-                    // The importer's upsert: AddOrUpdate, and Insert only when no row matched.
+                    // AddOrUpdate, and Insert only when no row matched.
                     ano.ANO = valor;
                     var sql = new SQLiteDatabase("MODELOSANOSFABRICACAO");
                     if (sql.AddOrUpdate(ano) < 1)

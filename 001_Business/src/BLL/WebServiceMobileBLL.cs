@@ -631,12 +631,8 @@ namespace Business.BLL
 
                         for (int i = 0; i < objetoOrigem.Count(); i++)
                         {
-                            // AddOrUpdate adds the row when its key is new; Insert runs only if it
-                            // reports fewer than one affected row.
-                            if (sql.AddOrUpdate(objetoOrigem[i]) < 1)
-                            {
-                                sql.Insert(objetoOrigem[i], false, false);
-                            }
+                            // AddOrUpdate adds the row when its key is new and updates it otherwise.
+                            sql.AddOrUpdate(objetoOrigem[i]);
                         }
                         retorno = true;
                     }
