@@ -7,9 +7,6 @@ namespace Exceptions
     /// </summary>
     public enum EnumLevelException
     {
-        /// <summary>
-        /// Each Description text is the member name spelled exactly, including "Infraestructure".
-        /// </summary>
         [Description("BusinessWarning")]
         BusinessWarning = 1,
         [Description("BusinessInformation")]
