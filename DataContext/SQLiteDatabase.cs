@@ -751,9 +751,9 @@ namespace DataContext
             {
                 String name = _parametersName[param.ParameterName.TrimStart(':')];
 
-                foreach (var not in _parametersKeys)
+                foreach (var key in _parametersKeys)
                 {
-                    if (name == not)
+                    if (name == key)
                     {
                         System.Reflection.PropertyInfo p = obj.GetType().GetProperty(name);
                         param.Value = p.GetValue(obj, null);
@@ -764,21 +764,21 @@ namespace DataContext
 
             }
 
-            IDataReader card = _cmd.ExecuteReader();
-            if (card.Read())
+            IDataReader reader = _cmd.ExecuteReader();
+            if (reader.Read())
             {
-                card.Close();
+                reader.Close();
                 retorno = this.Update(obj, false);
             }
             else
             {
-                card.Close();
+                reader.Close();
                 this.Insert(obj, true, false);
                 retorno = 1;
             }
             try
             {
-                card.Close();
+                reader.Close();
             }
             catch { }
 
@@ -1206,10 +1206,10 @@ namespace DataContext
                     stream.Write(by, 0, by.Length);
                 }
 
-                FileInfo file3 = new FileInfo(path + @"\" + data + "._zenvevik");
+                FileInfo file = new FileInfo(path + @"\" + data + "._zenvevik");
 
-                if (file3.Exists)
-                    file3.Delete();
+                if (file.Exists)
+                    file.Delete();
                 
 
              
