@@ -465,8 +465,6 @@ namespace DataContext
             // Get command for object
           
             this.Parametros(obj);
-            
-            String cmd = _cmd.CommandText;
 
 
 
