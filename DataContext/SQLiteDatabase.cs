@@ -649,7 +649,7 @@ namespace DataContext
             return _cmd.ExecuteNonQuery();
         }
 
-        public String UpdatePreare(Object obj, String strSQLBase)
+        public String UpdatePrepare(Object obj, String strSQLBase)
         {
             String strSQL = string.Empty;
             

@@ -64,7 +64,7 @@ namespace ZenveVik.Tests
         }
 
         [Fact]
-        public void UpdatePreareComDataAtualizacaoNula()
+        public void UpdatePrepareComDataAtualizacaoNula()
         {
             using (var banco = new BancoTeste())
             {
@@ -73,7 +73,7 @@ namespace ZenveVik.Tests
                 var sql = new SQLiteDatabase("FORMULAS");
                 sql.PrepareObj(formula);
 
-                banco.Executar(sql.UpdatePreare(formula, "UPDATE [FORMULAS] SET [DATAATUALIZACAO] = :DATAATUALIZACAO WHERE [CODIGOFORMULA] = :CODIGOFORMULA"));
+                banco.Executar(sql.UpdatePrepare(formula, "UPDATE [FORMULAS] SET [DATAATUALIZACAO] = :DATAATUALIZACAO WHERE [CODIGOFORMULA] = :CODIGOFORMULA"));
 
                 Assert.Equal("", banco.Valor("SELECT DATAATUALIZACAO FROM FORMULAS"));
             }

@@ -38,7 +38,7 @@ namespace Business.BLL
                             //Update Formula
                             lstFormulasCadastradas.FirstOrDefault(x => x.IDFORMULA == _formula.CODIGOFORMULA).PROCESSADO = true;
 
-                            strSQL = dbsqlite.UpdatePreare(objetoOrigem[i], strSQLBaseUppdate);
+                            strSQL = dbsqlite.UpdatePrepare(objetoOrigem[i], strSQLBaseUppdate);
                             executarScript(dbsqlite, strSQL + "; ");
                         }
 

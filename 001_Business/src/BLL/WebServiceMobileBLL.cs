@@ -858,7 +858,7 @@ namespace Business.BLL
                             lstFormulasCadastradas.FirstOrDefault(x => x.IDFORMULA == formula.CODIGOFORMULA).PROCESSADO = true;
                             // The row already exists locally. It is marked PROCESSADO so the
                             // periodic RemoveAll in Atualizar can drop it from the lookup list.
-                            sql = dbsqlite.UpdatePreare(objetoOrigem[i], strSQLUpdate);
+                            sql = dbsqlite.UpdatePrepare(objetoOrigem[i], strSQLUpdate);
                             executarScript(dbsqlite, sql + "; ");
                         }
                     }
@@ -976,7 +976,7 @@ namespace Business.BLL
                         }
                         else
                         {
-                            executarScript(dbsqlite, dbsqlite.UpdatePreare(formulaIdiomaWS, strSQLUpdate) + "; ");
+                            executarScript(dbsqlite, dbsqlite.UpdatePrepare(formulaIdiomaWS, strSQLUpdate) + "; ");
                         }
                     }
                     retorno = true;
@@ -1095,7 +1095,7 @@ namespace Business.BLL
                         }
                         else
                         {
-                            executarScript(dbsqlite, dbsqlite.UpdatePreare(baseFormulaWS, strSQLUpdate) + "; ");
+                            executarScript(dbsqlite, dbsqlite.UpdatePrepare(baseFormulaWS, strSQLUpdate) + "; ");
                         }
                     }
                     retorno = true;
