@@ -10,7 +10,7 @@ namespace Persistence.DAO
 {
     public class BASESFORMULAS : DAOBase, IDisposable
     {
-        private DataTable recipe;
+        private DataTable dt;
 
         public BASESFORMULAS()
         {
@@ -27,9 +27,9 @@ namespace Persistence.DAO
                                 FROM    BASESFORMULAS
                                 WHERE   IDFORMULA = {0}
                                 AND     IDBASECOR = {1}";
-            recipe = _sqlite.GetDataTable(string.Format(query, IdFormula, IdBaseCor));
+            dt = _sqlite.GetDataTable(string.Format(query, IdFormula, IdBaseCor));
 
-            if (recipe.Rows.Count > 0)
+            if (dt.Rows.Count > 0)
             {
                 return 1;
             }
@@ -52,8 +52,8 @@ namespace Persistence.DAO
                 string query = @"  SELECT  IDFORMULA,
                                             IDBASECOR
                                     FROM    BASESFORMULAS";
-                recipe = _sqlite.GetDataTable(query);
-                return new List<BasesFormulasWrapper>().FromDataReader<BasesFormulasWrapper>(recipe).ToList<BasesFormulasWrapper>();
+                dt = _sqlite.GetDataTable(query);
+                return new List<BasesFormulasWrapper>().FromDataReader<BasesFormulasWrapper>(dt).ToList<BasesFormulasWrapper>();
 
             }
             catch (Exception ex)

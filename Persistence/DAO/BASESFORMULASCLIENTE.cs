@@ -8,7 +8,7 @@ namespace Persistence.DAO
 {
     public class BASESFORMULASCLIENTE : DAOBase, IDisposable
     {
-        private DataTable recipe;
+        private DataTable dt;
 
         public BASESFORMULASCLIENTE()
         {
@@ -25,9 +25,9 @@ namespace Persistence.DAO
                                 FROM    BASESFORMULASCLIENTE
                                 WHERE   IDFORMULACLIENTE = {0}
                                 AND     IDBASECOR = {1}";
-            recipe = _sqlite.GetDataTable(string.Format(query, IdFormula, IdBaseCor));
+            dt = _sqlite.GetDataTable(string.Format(query, IdFormula, IdBaseCor));
 
-            if (recipe.Rows.Count > 0)
+            if (dt.Rows.Count > 0)
             {
                 return 1;
             }

@@ -32,8 +32,8 @@ namespace Persistence.DAO
         public string ObterValorChave(string chave)
         {
             string query = "SELECT VALOR FROM CONFIGURACOES WHERE CHAVE = '{0}'";
-            DataTable recipe = _sqlite.GetDataTable(string.Format(query, Escapar(chave)));
-            foreach (DataRow dataRow in recipe.Rows)
+            DataTable dt = _sqlite.GetDataTable(string.Format(query, Escapar(chave)));
+            foreach (DataRow dataRow in dt.Rows)
             {
                 return dataRow["VALOR"].ToString();
             }
@@ -51,8 +51,8 @@ namespace Persistence.DAO
                                         VALOR
                                 FROM    CONFIGURACOES
                                 ORDER BY IDCONFIGURACAO";
-            DataTable recipe = _sqlite.GetDataTable(query);
-            return new List<ConfiguracoesWrapper>().FromDataReader<ConfiguracoesWrapper>(recipe).ToList<ConfiguracoesWrapper>();
+            DataTable dt = _sqlite.GetDataTable(query);
+            return new List<ConfiguracoesWrapper>().FromDataReader<ConfiguracoesWrapper>(dt).ToList<ConfiguracoesWrapper>();
         }
 
         /// <summary>
@@ -61,8 +61,8 @@ namespace Persistence.DAO
         public bool ContemValor(string chave)
         {
             string query = "SELECT VALOR FROM CONFIGURACOES WHERE CHAVE = '{0}'";
-            DataTable recipe = _sqlite.GetDataTable(string.Format(query, Escapar(chave)));
-            foreach (DataRow dataRow in recipe.Rows)
+            DataTable dt = _sqlite.GetDataTable(string.Format(query, Escapar(chave)));
+            foreach (DataRow dataRow in dt.Rows)
             {
                 return true;
             }

@@ -10,7 +10,7 @@ namespace Persistence.DAO
 {
     public class CONVERSAOUNIDADEMEDIDA : DAOBase
     {
-        private DataTable recipe;
+        private DataTable dt;
 
         public CONVERSAOUNIDADEMEDIDA()
         {
@@ -30,8 +30,8 @@ namespace Persistence.DAO
                                                 TIPOFATOR, 
                                                 FATOR
                                     FROM        CONVERSAOUNIDADEMEDIDA";
-                recipe = _sqlite.GetDataTable(query);
-                return new List<ConversaoUnidadeMedidaWrapper>().FromDataReader<ConversaoUnidadeMedidaWrapper>(recipe).ToList<ConversaoUnidadeMedidaWrapper>();
+                dt = _sqlite.GetDataTable(query);
+                return new List<ConversaoUnidadeMedidaWrapper>().FromDataReader<ConversaoUnidadeMedidaWrapper>(dt).ToList<ConversaoUnidadeMedidaWrapper>();
 
             }
             catch (Exception ex)

@@ -10,7 +10,7 @@ namespace Persistence.DAO
 {
     public class EMBALAGENS : DAOBase
     {
-        private DataTable recipe;
+        private DataTable dt;
 
         public EMBALAGENS()
         {
@@ -35,8 +35,8 @@ namespace Persistence.DAO
                                     INNER JOIN  EMBALAGENSPRECOS
                                     ON          EMBALAGENSPRECOS.IDEMBALAGEM = EMBALAGENS.IDEMBALAGEM
                                     WHERE       EMBALAGENSIDIOMAS.IDIDIOMA = 1";
-                recipe = _sqlite.GetDataTable(query);
-                return new List<EmbalagensWrapper>().FromDataReader<EmbalagensWrapper>(recipe).ToList<EmbalagensWrapper>();
+                dt = _sqlite.GetDataTable(query);
+                return new List<EmbalagensWrapper>().FromDataReader<EmbalagensWrapper>(dt).ToList<EmbalagensWrapper>();
 
             }
             catch (Exception ex)
@@ -68,9 +68,9 @@ namespace Persistence.DAO
             string query = @"  SELECT  EMBALAGENS.IDEMBALAGEM
                                 FROM    EMBALAGENS
                                 WHERE   EMBALAGENS.IDEMBALAGEM = {0}";
-            recipe = _sqlite.GetDataTable(string.Format(query, IdEmbalagem));
+            dt = _sqlite.GetDataTable(string.Format(query, IdEmbalagem));
 
-            if (recipe.Rows.Count > 0)
+            if (dt.Rows.Count > 0)
             {
                 return 1;
             }
@@ -94,8 +94,8 @@ namespace Persistence.DAO
                                         EMBALAGENS.DATAATUALIZACAO
                                 FROM    EMBALAGENS
                                 WHERE   EMBALAGENS.IDEMBALAGEM = {0}";
-            recipe = _sqlite.GetDataTable(string.Format(query, IdBaseCor));
-            return new List<EmbalagensWrapper>().FromDataReader<EmbalagensWrapper>(recipe).FirstOrDefault<EmbalagensWrapper>();
+            dt = _sqlite.GetDataTable(string.Format(query, IdBaseCor));
+            return new List<EmbalagensWrapper>().FromDataReader<EmbalagensWrapper>(dt).FirstOrDefault<EmbalagensWrapper>();
         }
 
         /// <summary>
@@ -125,10 +125,10 @@ namespace Persistence.DAO
                                     INNER JOIN    BASESFORMULASCLIENTE
                                     ON            BASESFORMULASCLIENTE.IDBASECOR = BASESCORES.IDBASECOR
                                     WHERE         BASESCORES.IDBASECOR = {0}", IdBaseCor);
-                recipe = _sqlite.GetDataTable(query);
-                if (recipe.Rows.Count > 0)
+                dt = _sqlite.GetDataTable(query);
+                if (dt.Rows.Count > 0)
                 {
-                    volume = Convert.ToInt32(recipe.Rows[0]["IDUNIDADEMEDIDA"]);
+                    volume = Convert.ToInt32(dt.Rows[0]["IDUNIDADEMEDIDA"]);
                 }
             }
             else
@@ -149,10 +149,10 @@ namespace Persistence.DAO
                                     INNER JOIN    BASESFORMULAS
                                     ON            BASESFORMULAS.IDBASECOR = BASESCORES.IDBASECOR
                                     WHERE         BASESCORES.IDBASECOR = {0}", IdBaseCor);
-                recipe = _sqlite.GetDataTable(query);
-                if (recipe.Rows.Count > 0)
+                dt = _sqlite.GetDataTable(query);
+                if (dt.Rows.Count > 0)
                 {
-                    volume = Convert.ToInt32(recipe.Rows[0]["IDUNIDADEMEDIDA"]);
+                    volume = Convert.ToInt32(dt.Rows[0]["IDUNIDADEMEDIDA"]);
                 }
 
             }

@@ -10,7 +10,7 @@ namespace Persistence.DAO
 {
     public class ETIQUETAS : DAOBase
     {
-        private DataTable recipe;
+        private DataTable dt;
 
         public ETIQUETAS()
         {
@@ -32,8 +32,8 @@ namespace Persistence.DAO
                                             ETIQUETAS.MARGEMDOCSUPERIOR,
                                             ETIQUETAS.MARGEMDOCESQUERDO AS MARGEMDOCESQUERDA
                                     FROM    ETIQUETAS";
-                recipe = _sqlite.GetDataTable(query);
-                return new List<EtiquetaWrapper>().FromDataReader<EtiquetaWrapper>(recipe).ToList<EtiquetaWrapper>();
+                dt = _sqlite.GetDataTable(query);
+                return new List<EtiquetaWrapper>().FromDataReader<EtiquetaWrapper>(dt).ToList<EtiquetaWrapper>();
             }
             catch (Exception ex)
             {

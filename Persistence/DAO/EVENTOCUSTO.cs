@@ -8,7 +8,7 @@ namespace Persistence.DAO
 {
     public class EVENTOCUSTO : DAOBase
     {
-        private DataTable recipe;
+        private DataTable dt;
 
         public EVENTOCUSTO()
         {
@@ -79,8 +79,8 @@ namespace Persistence.DAO
                                     LEFT JOIN   LINHASTINTAS
                                     ON          LINHASTINTAS.IDLINHATINTA = LINHASTINTASIDIOMAS.IDLINHATINTA
                                     ORDER BY    EVENTOSCUSTOS.PRIORIDADE";
-                recipe = _sqlite.GetDataTable(query);
-                return new List<EventoCustoWrapper>().FromDataReader<EventoCustoWrapper>(recipe).ToList<EventoCustoWrapper>();
+                dt = _sqlite.GetDataTable(query);
+                return new List<EventoCustoWrapper>().FromDataReader<EventoCustoWrapper>(dt).ToList<EventoCustoWrapper>();
 
             }
             catch (Exception ex)
@@ -101,8 +101,8 @@ namespace Persistence.DAO
                                 FROM    EVENTOSCUSTOS 
                                 WHERE   PRIORIDADE = {0}";
 
-            recipe = _sqlite.GetDataTable(string.Format(query, evento.PRIORIDADE));
-            if (Convert.ToInt32(recipe.Rows[0][0]) > 0)
+            dt = _sqlite.GetDataTable(string.Format(query, evento.PRIORIDADE));
+            if (Convert.ToInt32(dt.Rows[0][0]) > 0)
             {
                 return true;
             }

@@ -19,7 +19,7 @@ namespace Persistence.DAO
         /// Holds the table from the most recent query. Every method overwrites it, so two calls on
         /// one instance at the same time would interfere.
         /// </summary>
-        DataTable recipe;
+        DataTable dt;
 
         public FORMULAS()
         {
@@ -39,9 +39,9 @@ namespace Persistence.DAO
                                 WHERE   FORMULAS.CODIGOFORMULA = {0}
                                 AND     FORMULAS.PERSONALIZADA = 0";
 
-            recipe = _sqlite.GetDataTable(String.Format(querySelect, Id));
+            dt = _sqlite.GetDataTable(String.Format(querySelect, Id));
 
-            if (recipe.Rows.Count > 0)
+            if (dt.Rows.Count > 0)
             {
                 return 1;
             }
@@ -61,11 +61,11 @@ namespace Persistence.DAO
                                 WHERE   FORMULAS.CODIGOFORMULA = {0}
                                 AND     FORMULAS.PERSONALIZADA = 0";
 
-            recipe = _sqlite.GetDataTable(String.Format(querySelect, CodigoFormula));
+            dt = _sqlite.GetDataTable(String.Format(querySelect, CodigoFormula));
 
-            if (recipe.Rows.Count > 0)
+            if (dt.Rows.Count > 0)
             {
-                return Convert.ToInt32(recipe.Rows[0]["IDFORMULA"]);
+                return Convert.ToInt32(dt.Rows[0]["IDFORMULA"]);
             }
 
             return 0;
@@ -104,8 +104,8 @@ namespace Persistence.DAO
                                     WHERE       BASESFORMULAS.IDFORMULA = {0}
                                     AND         BASESCORESIDIOMAS.IDIDIOMA = 1";
 
-                recipe = _sqlite.GetDataTable(String.Format(querySelect, formula.IDFORMULA));
-                return AutoMapper.FromDataReader<BasesFormulasWrapper>(new List<BasesFormulasWrapper>(), recipe).ToList();
+                dt = _sqlite.GetDataTable(String.Format(querySelect, formula.IDFORMULA));
+                return AutoMapper.FromDataReader<BasesFormulasWrapper>(new List<BasesFormulasWrapper>(), dt).ToList();
             }
             catch (Exception ex)
             {
@@ -184,12 +184,12 @@ namespace Persistence.DAO
                                                 VERSAO,
                                                 MONTADORA";
 
-                recipe = _sqlite.GetDataTable(querySelect);
+                dt = _sqlite.GetDataTable(querySelect);
 
-                List<ListaFormulaWrapper> temp = AutoMapper.FromDataReader<ListaFormulaWrapper>(new List<ListaFormulaWrapper>(), recipe).ToList();
+                List<ListaFormulaWrapper> temp = AutoMapper.FromDataReader<ListaFormulaWrapper>(new List<ListaFormulaWrapper>(), dt).ToList();
                 // Drops the reference to the possibly large joined table and forces a collection
                 // before returning, so only the mapped list stays in memory.
-                recipe = null;
+                dt = null;
                 System.GC.Collect();
                 return temp;
             }
@@ -209,9 +209,9 @@ namespace Persistence.DAO
                                                 FORMULAS.IDFORMULA
                                     FROM        FORMULAS";
 
-                recipe = _sqlite.GetDataTable(querySelect);
+                dt = _sqlite.GetDataTable(querySelect);
 
-                return AutoMapper.FromDataReader<ListaFormulaWrapper>(new List<ListaFormulaWrapper>(), recipe).ToList();
+                return AutoMapper.FromDataReader<ListaFormulaWrapper>(new List<ListaFormulaWrapper>(), dt).ToList();
             }
             catch (Exception ex)
             {
@@ -261,8 +261,8 @@ namespace Persistence.DAO
                                     WHERE       FORMULASIDIOMAS.IDIDIOMA = 1
                                     AND         FORMULAS.IDFORMULA = {0}";
 
-                recipe = _sqlite.GetDataTable(String.Format(querySelect, formula.IDFORMULA));
-                return AutoMapper.FromDataReader<FormulaWrapper>(new List<FormulaWrapper>(), recipe).FirstOrDefault();
+                dt = _sqlite.GetDataTable(String.Format(querySelect, formula.IDFORMULA));
+                return AutoMapper.FromDataReader<FormulaWrapper>(new List<FormulaWrapper>(), dt).FirstOrDefault();
             }
             catch (Exception ex)
             {
@@ -287,8 +287,8 @@ namespace Persistence.DAO
                                     WHERE       LINHASTINTAS.LIBERADO = 1
                                     AND         LINHASTINTASBASESCORES.IDBASECOR = {0}";
 
-                recipe = _sqlite.GetDataTable(String.Format(querySelect, baseCor.IDBASECOR));
-                return AutoMapper.FromDataReader<LinhasTintasBasesCoresWrapper>(new List<LinhasTintasBasesCoresWrapper>(), recipe).ToList();
+                dt = _sqlite.GetDataTable(String.Format(querySelect, baseCor.IDBASECOR));
+                return AutoMapper.FromDataReader<LinhasTintasBasesCoresWrapper>(new List<LinhasTintasBasesCoresWrapper>(), dt).ToList();
             }
             catch (Exception ex)
             {
@@ -324,8 +324,8 @@ namespace Persistence.DAO
                                     ORDER BY    MONTADORAS.NOME,
                                                 MODELOSMONTADORAS.NOME ";
 
-                recipe = _sqlite.GetDataTable(String.Format(querySelect, formula.IDFORMULA));
-                return AutoMapper.FromDataReader<ModelosMontadorasWrapper>(new List<ModelosMontadorasWrapper>(), recipe).ToList();
+                dt = _sqlite.GetDataTable(String.Format(querySelect, formula.IDFORMULA));
+                return AutoMapper.FromDataReader<ModelosMontadorasWrapper>(new List<ModelosMontadorasWrapper>(), dt).ToList();
             }
             catch (Exception ex)
             {

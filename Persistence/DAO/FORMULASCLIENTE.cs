@@ -14,7 +14,7 @@ namespace Persistence.DAO
     /// </summary>
     public class FORMULASCLIENTE : DAOBase, IDisposable
     {
-        DataTable recipe;
+        DataTable dt;
 
         public FORMULASCLIENTE()
         {
@@ -32,9 +32,9 @@ namespace Persistence.DAO
                                 WHERE   FORMULASCLIENTE.CODIGOFORMULA = {0}
                                 AND     FORMULASCLIENTE.PERSONALIZADA = 0";
 
-            recipe = _sqlite.GetDataTable(String.Format(querySelect, Id));
+            dt = _sqlite.GetDataTable(String.Format(querySelect, Id));
 
-            if (recipe.Rows.Count > 0)
+            if (dt.Rows.Count > 0)
             {
                 return 1;
             }
@@ -52,11 +52,11 @@ namespace Persistence.DAO
                                 FROM    FORMULASCLIENTE
                                 WHERE   FORMULASCLIENTE.CODIGOFORMULA = {0}";
 
-            recipe = _sqlite.GetDataTable(String.Format(querySelect, CodigoFormula));
+            dt = _sqlite.GetDataTable(String.Format(querySelect, CodigoFormula));
 
-            if (recipe.Rows.Count > 0)
+            if (dt.Rows.Count > 0)
             {
-                return Convert.ToInt32(recipe.Rows[0]["IDFORMULACLIENTE"]);
+                return Convert.ToInt32(dt.Rows[0]["IDFORMULACLIENTE"]);
             }
 
             return 0;
@@ -104,8 +104,8 @@ namespace Persistence.DAO
                                     WHERE       FORMULASCLIENTEIDIOMAS.IDIDIOMA = 1
                                     AND         FORMULASCLIENTE.IDFORMULACLIENTE = {0}";
 
-                recipe = _sqlite.GetDataTable(String.Format(querySelect, formula.IDFORMULA));
-                FormulaWrapper wrapper = AutoMapper.FromDataReader<FormulaWrapper>(new List<FormulaWrapper>(), recipe).FirstOrDefault();
+                dt = _sqlite.GetDataTable(String.Format(querySelect, formula.IDFORMULA));
+                FormulaWrapper wrapper = AutoMapper.FromDataReader<FormulaWrapper>(new List<FormulaWrapper>(), dt).FirstOrDefault();
                 return wrapper;
             }
             catch (Exception ex)
@@ -176,8 +176,8 @@ namespace Persistence.DAO
                                     --AND        (MODELOSMONTADORASFORMULAS.IDSTATUS IS NULL OR MODELOSMONTADORASFORMULAS.IDSTATUS = 1)
                                     --AND        (MODELOSANOSFABRICACAO.IDSTATUS IS NULL OR MODELOSANOSFABRICACAO.IDSTATUS = 1)";
 
-                recipe = _sqlite.GetDataTable(querySelect);
-                return AutoMapper.FromDataReader<ListaFormulaWrapper>(new List<ListaFormulaWrapper>(), recipe).ToList();
+                dt = _sqlite.GetDataTable(querySelect);
+                return AutoMapper.FromDataReader<ListaFormulaWrapper>(new List<ListaFormulaWrapper>(), dt).ToList();
             }
             catch (Exception ex)
             {
@@ -214,8 +214,8 @@ namespace Persistence.DAO
                                     WHERE       BASESFORMULASCLIENTE.IDFORMULACLIENTE = {0}
                                     AND         BASESCORESIDIOMAS.IDIDIOMA = 1";
 
-                recipe = _sqlite.GetDataTable(String.Format(querySelect, formula.IDFORMULA));
-                return AutoMapper.FromDataReader<BasesFormulasWrapper>(new List<BasesFormulasWrapper>(), recipe).ToList();
+                dt = _sqlite.GetDataTable(String.Format(querySelect, formula.IDFORMULA));
+                return AutoMapper.FromDataReader<BasesFormulasWrapper>(new List<BasesFormulasWrapper>(), dt).ToList();
             }
             catch (Exception ex)
             {

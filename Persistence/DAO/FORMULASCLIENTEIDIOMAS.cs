@@ -11,7 +11,7 @@ namespace Persistence.DAO
     /// </summary>
     public class FORMULASCLIENTEIDIOMAS : DAOBase
     {
-        DataTable recipe;
+        DataTable dt;
 
         public FORMULASCLIENTEIDIOMAS()
         {
@@ -29,9 +29,9 @@ namespace Persistence.DAO
                                 WHERE   IDFORMULACLIENTE = {0}
                                 AND     IDIDIOMA = {1}";
 
-            recipe = _sqlite.GetDataTable(String.Format(querySelect, IdFormula, IdIdioma));
+            dt = _sqlite.GetDataTable(String.Format(querySelect, IdFormula, IdIdioma));
 
-            if (recipe.Rows.Count > 0)
+            if (dt.Rows.Count > 0)
             {
                 return 1;
             }

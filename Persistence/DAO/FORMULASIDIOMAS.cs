@@ -13,7 +13,7 @@ namespace Persistence.DAO
     /// </summary>
     public class FORMULASIDIOMAS : DAOBase
     {
-        DataTable recipe;
+        DataTable dt;
 
         public FORMULASIDIOMAS()
         {
@@ -31,9 +31,9 @@ namespace Persistence.DAO
                                 WHERE   IDFORMULA = {0}
                                 AND     IDIDIOMA = {1}";
 
-            recipe = _sqlite.GetDataTable(String.Format(querySelect, IdFormula, IdIdioma));
+            dt = _sqlite.GetDataTable(String.Format(querySelect, IdFormula, IdIdioma));
 
-            if (recipe.Rows.Count > 0)
+            if (dt.Rows.Count > 0)
             {
                 return 1;
             }
@@ -53,9 +53,9 @@ namespace Persistence.DAO
                                             IDIDIOMA
                                     FROM    FORMULASIDIOMAS";
 
-                recipe = _sqlite.GetDataTable(querySelect);
+                dt = _sqlite.GetDataTable(querySelect);
 
-                return AutoMapper.FromDataReader<FormulasIdiomasWrapper>(new List<FormulasIdiomasWrapper>(), recipe).ToList();
+                return AutoMapper.FromDataReader<FormulasIdiomasWrapper>(new List<FormulasIdiomasWrapper>(), dt).ToList();
             }
             catch (Exception ex)
             {

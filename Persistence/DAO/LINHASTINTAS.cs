@@ -13,7 +13,7 @@ namespace Persistence.DAO
     /// </summary>
     public class LINHASTINTAS : DAOBase
     {
-        DataTable recipe;
+        DataTable dt;
 
         public LINHASTINTAS()
         {
@@ -39,8 +39,8 @@ namespace Persistence.DAO
                                     --AND         LINHASTINTAS.LIBERADO = 1
                                     ORDER BY    LINHASTINTASIDIOMAS.DESCRICAO";
 
-                recipe = _sqlite.GetDataTable(querySelect);
-                return AutoMapper.FromDataReader<LinhasTintasWrapper>(new List<LinhasTintasWrapper>(), recipe).ToList();
+                dt = _sqlite.GetDataTable(querySelect);
+                return AutoMapper.FromDataReader<LinhasTintasWrapper>(new List<LinhasTintasWrapper>(), dt).ToList();
             }
             catch (Exception ex)
             {

@@ -9,7 +9,7 @@ namespace Persistence.DAO
     /// </summary>
     public class LINHASTINTASIDIOMAS : DAOBase
     {
-        DataTable recipe;
+        DataTable dt;
 
         public LINHASTINTASIDIOMAS()
         {
@@ -27,9 +27,9 @@ namespace Persistence.DAO
                                 WHERE   LINHASTINTASIDIOMAS.IDLINHATINTA = {0}
                                 AND     LINHASTINTASIDIOMAS.IDIDIOMA = {1}";
 
-            recipe = _sqlite.GetDataTable(String.Format(querySelect, IdLinhaTinta, IdIdioma));
+            dt = _sqlite.GetDataTable(String.Format(querySelect, IdLinhaTinta, IdIdioma));
 
-            if (recipe.Rows.Count > 0)
+            if (dt.Rows.Count > 0)
             {
                 return 1;
             }

@@ -27,7 +27,7 @@ namespace Persistence.DAO
         /// <summary>
         /// Holds the table of the last query; every call replaces it.
         /// </summary>
-        DataTable recipe;
+        DataTable dt;
 
         #endregion
         #region Métodos Publicos
@@ -69,9 +69,9 @@ namespace Persistence.DAO
                                             IDMONTADORA
                                     FROM    MODELOSMONTADORASFORMULAS";
 
-                recipe = _sqlite.GetDataTable(sql);
+                dt = _sqlite.GetDataTable(sql);
 
-                return AutoMapper.FromDataReader(new List<ModelosFormulaWrapper>(), recipe).ToList();
+                return AutoMapper.FromDataReader(new List<ModelosFormulaWrapper>(), dt).ToList();
             }
             catch (Exception ex)
             { throw ex; }

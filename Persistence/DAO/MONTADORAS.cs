@@ -24,7 +24,7 @@ namespace Persistence.DAO
 
         #region Variaveis Locais
         
-        DataTable recipe;
+        DataTable dt;
 
         #endregion
 
@@ -41,9 +41,9 @@ namespace Persistence.DAO
                                                 MONTADORAS.NOME
                                     FROM        MONTADORAS";
 
-                recipe = _sqlite.GetDataTable(sql);
+                dt = _sqlite.GetDataTable(sql);
 
-                return AutoMapper.FromDataReader(new List<MontadoraWrapper>(), recipe).ToList();
+                return AutoMapper.FromDataReader(new List<MontadoraWrapper>(), dt).ToList();
             }
             catch (Exception ex)
             { throw ex; }
@@ -63,9 +63,9 @@ namespace Persistence.DAO
                                     FROM    MODELOSMONTADORAS
                                     WHERE   MODELOSMONTADORAS.IDMONTADORA = {0}";
 
-                recipe = _sqlite.GetDataTable(string.Format(sql, montadora.IDMONTADORA));
+                dt = _sqlite.GetDataTable(string.Format(sql, montadora.IDMONTADORA));
 
-                return AutoMapper.FromDataReader(new List<ModelosMontadorasWrapper>(), recipe).ToList();
+                return AutoMapper.FromDataReader(new List<ModelosMontadorasWrapper>(), dt).ToList();
             }
             catch (Exception ex)
             { throw ex; }
@@ -86,9 +86,9 @@ namespace Persistence.DAO
                                     WHERE   MODELOSANOSFABRICACAO.IDMODELOMONTADORA = {0}
                                     AND     IDSTATUS = 1";
 
-                recipe = _sqlite.GetDataTable(string.Format(sql, modeloMontadora.IDMODELOMONTADORA));
+                dt = _sqlite.GetDataTable(string.Format(sql, modeloMontadora.IDMODELOMONTADORA));
 
-                return AutoMapper.FromDataReader(new List<ModelosAnoFabricacaoWrapper>(), recipe).ToList();
+                return AutoMapper.FromDataReader(new List<ModelosAnoFabricacaoWrapper>(), dt).ToList();
             }
             catch (Exception ex)
             { throw ex; }

@@ -24,7 +24,7 @@ namespace Persistence.DAO
 
         #region Variaveis Locais
 
-        DataTable recipe;
+        DataTable dt;
 
         #endregion
 
@@ -67,15 +67,15 @@ namespace Persistence.DAO
                     // is run without string.Format.
                     sql += " AND LINHASTINTASBASESCORES.IDLINHATINTA = {0}";
                     
-                    recipe = _sqlite.GetDataTable(string.Format(sql, precoBase.IDLINHATINTA));    
+                    dt = _sqlite.GetDataTable(string.Format(sql, precoBase.IDLINHATINTA));    
                 }
                 else
                 {
-                    recipe = _sqlite.GetDataTable(sql);
+                    dt = _sqlite.GetDataTable(sql);
                 }
 
                 // Ordering by CODIGOINTERNO happens in memory after mapping, not in SQL.
-                return AutoMapper.FromDataReader(new List<PrecoBaseFormulaWrapper>(), recipe).OrderBy(x=> x.CODIGOINTERNO).ToList();
+                return AutoMapper.FromDataReader(new List<PrecoBaseFormulaWrapper>(), dt).OrderBy(x=> x.CODIGOINTERNO).ToList();
             }
             catch (Exception ex)
             { throw ex; }

@@ -15,7 +15,7 @@ namespace Persistence.DAO
     {
         #region Variaveis Locais
 
-        DataTable recipe;
+        DataTable dt;
 
         #endregion
 
@@ -156,9 +156,9 @@ namespace Persistence.DAO
                 // the query.
                 _sqlite = new SQLiteDatabase(false);
 
-                recipe = _sqlite.GetDataTable(sql);
+                dt = _sqlite.GetDataTable(sql);
 
-                return AutoMapper.FromDataReader(new List<ResumoWrapper>(), recipe).ToList();
+                return AutoMapper.FromDataReader(new List<ResumoWrapper>(), dt).ToList();
             }
             catch (Exception ex)
             { throw ex; }

@@ -24,7 +24,7 @@ namespace Persistence.DAO
 
         #region Variaveis Locais
 
-        DataTable recipe;
+        DataTable dt;
 
         #endregion       
 
@@ -45,9 +45,9 @@ namespace Persistence.DAO
                                     ON          TIPOSFORMULASIDIOMAS.IDTIPOFORMULA = TIPOSFORMULAS.IDTIPOFORMULA
                                     WHERE       TIPOSFORMULASIDIOMAS.IDIDIOMA = 1";
 
-                recipe = _sqlite.GetDataTable(sql);
+                dt = _sqlite.GetDataTable(sql);
 
-                return AutoMapper.FromDataReader(new List<TiposFormulasWrapper>(), recipe).ToList();
+                return AutoMapper.FromDataReader(new List<TiposFormulasWrapper>(), dt).ToList();
             }
             catch (Exception ex)
             { throw ex; }
