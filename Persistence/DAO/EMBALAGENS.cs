@@ -81,10 +81,9 @@ namespace Persistence.DAO
         }
 
         /// <summary>
-        /// The parameter is used as an IDEMBALAGEM, not a base id. Returns null when no row
-        /// matches.
+        /// Returns null when no row matches.
         /// </summary>
-        public EmbalagensWrapper ObterEmbalagem(int IdBaseCor)
+        public EmbalagensWrapper ObterEmbalagem(int IdEmbalagem)
         {
             string query = @"  SELECT  EMBALAGENS.IDEMBALAGEM,
                                         EMBALAGENS.IDUNIDADEMEDIDA,
@@ -94,19 +93,19 @@ namespace Persistence.DAO
                                         EMBALAGENS.DATAATUALIZACAO
                                 FROM    EMBALAGENS
                                 WHERE   EMBALAGENS.IDEMBALAGEM = {0}";
-            dt = _sqlite.GetDataTable(string.Format(query, IdBaseCor));
+            dt = _sqlite.GetDataTable(string.Format(query, IdEmbalagem));
             return new List<EmbalagensWrapper>().FromDataReader<EmbalagensWrapper>(dt).FirstOrDefault<EmbalagensWrapper>();
         }
 
         /// <summary>
-        /// Returns IDUNIDADEMEDIDA from the first joined row, not a volume; 0 when nothing matches.
+        /// Returns IDUNIDADEMEDIDA from the first joined row; 0 when nothing matches.
         /// personalizado chooses the customer-formula link table over the standard one. With
         /// DISTINCT and no ORDER BY, which row comes first is not fixed when a base has several
         /// packagings.
         /// </summary>
-        public int CalcularVolumeEmbalagem(int IdBaseCor, bool personalizado)
+        public int ObterUnidadeMedidaEmbalagem(int IdBaseCor, bool personalizado)
         {
-            int volume = 0;
+            int unidadeMedida = 0;
             if (personalizado == true)
             {
                 string query = string.Format(@"  SELECT       DISTINCT
@@ -128,7 +127,7 @@ namespace Persistence.DAO
                 dt = _sqlite.GetDataTable(query);
                 if (dt.Rows.Count > 0)
                 {
-                    volume = Convert.ToInt32(dt.Rows[0]["IDUNIDADEMEDIDA"]);
+                    unidadeMedida = Convert.ToInt32(dt.Rows[0]["IDUNIDADEMEDIDA"]);
                 }
             }
             else
@@ -152,11 +151,11 @@ namespace Persistence.DAO
                 dt = _sqlite.GetDataTable(query);
                 if (dt.Rows.Count > 0)
                 {
-                    volume = Convert.ToInt32(dt.Rows[0]["IDUNIDADEMEDIDA"]);
+                    unidadeMedida = Convert.ToInt32(dt.Rows[0]["IDUNIDADEMEDIDA"]);
                 }
 
             }
-            return volume;
+            return unidadeMedida;
         }
     }
 }

@@ -164,7 +164,7 @@ namespace Business.BLL
                 Base = item.QUANTIDADEBASECOR * fatorCalculo;
                 item.QUANTIDADEBASECOR = Math.Round(Base,1);
 
-                int unidMedidaEmbalagem = new EMBALAGENS().CalcularVolumeEmbalagem(item.IDBASECOR, _personalizado);
+                int unidMedidaEmbalagem = new EMBALAGENS().ObterUnidadeMedidaEmbalagem(item.IDBASECOR, _personalizado);
 
                 unidadeMedida = ConverterUnidadeMedida(unidMedidaEmbalagem, _embalagem.IDUNIDADEMEDIDA, item.VOLUMEEMBALAGEM);
 
