@@ -93,7 +93,7 @@ namespace Persistence.DAO
         /// Returns true when the priority is already used by some row; the event's own id is not
         /// excluded, so an existing event always matches its own priority.
         /// </summary>
-        public bool PrioridadeDisponivel(EventoCustoWrapper evento)
+        public bool PrioridadeEmUso(EventoCustoWrapper evento)
         {
             // COUNT(*) always returns one row, so reading Rows[0] is safe; IFNULL has no effect
             // here.

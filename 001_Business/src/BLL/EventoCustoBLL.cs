@@ -36,7 +36,7 @@ namespace Business.BLL
         /// </summary>
         public void Salvar(EventoCustoWrapper eventoCusto)
         {
-            if (eventoCusto.IDEVENTOCUSTO == 0 && _EVENTOCUSTO.PrioridadeDisponivel(eventoCusto))
+            if (eventoCusto.IDEVENTOCUSTO == 0 && _EVENTOCUSTO.PrioridadeEmUso(eventoCusto))
             {
                 throw new CustomExceptionHandler(EnumLevelException.BusinessWarning, "Já existe um evento de custo com a prioridade {0}.", eventoCusto.PRIORIDADE);
             }
