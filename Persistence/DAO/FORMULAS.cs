@@ -29,17 +29,16 @@ namespace Persistence.DAO
 
         /// <summary>
         /// Nothing is written despite the name. Returns 1 if a non-customised (PERSONALIZADA = 0)
-        /// formula exists with this CODIGOFORMULA, otherwise 0. Id is matched against the formula
-        /// code, not IDFORMULA.
+        /// formula exists with this CODIGOFORMULA, otherwise 0.
         /// </summary>
-        public Int32 AddOrUpdate(Int32 Id)
+        public Int32 AddOrUpdate(Int32 CodigoFormula)
         {
             String querySelect = @"  SELECT  FORMULAS.IDFORMULA 
                                 FROM    FORMULAS
                                 WHERE   FORMULAS.CODIGOFORMULA = {0}
                                 AND     FORMULAS.PERSONALIZADA = 0";
 
-            dt = _sqlite.GetDataTable(String.Format(querySelect, Id));
+            dt = _sqlite.GetDataTable(String.Format(querySelect, CodigoFormula));
 
             if (dt.Rows.Count > 0)
             {

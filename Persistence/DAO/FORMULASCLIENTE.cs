@@ -25,14 +25,14 @@ namespace Persistence.DAO
         /// Returns 1 if a customer formula with this code and PERSONALIZADA = 0 exists, otherwise
         /// 0. Nothing is written.
         /// </summary>
-        public Int32 AddOrUpdate(Int32 Id)
+        public Int32 AddOrUpdate(Int32 CodigoFormula)
         {
             String querySelect = @"  SELECT  FORMULASCLIENTE.IDFORMULACLIENTE 
                                 FROM    FORMULASCLIENTE
                                 WHERE   FORMULASCLIENTE.CODIGOFORMULA = {0}
                                 AND     FORMULASCLIENTE.PERSONALIZADA = 0";
 
-            dt = _sqlite.GetDataTable(String.Format(querySelect, Id));
+            dt = _sqlite.GetDataTable(String.Format(querySelect, CodigoFormula));
 
             if (dt.Rows.Count > 0)
             {
