@@ -105,8 +105,7 @@ namespace Persistence.DAO
                                     AND         FORMULASCLIENTE.IDFORMULACLIENTE = {0}";
 
                 dt = _sqlite.GetDataTable(String.Format(querySelect, formula.IDFORMULA));
-                FormulaWrapper wrapper = AutoMapper.FromDataReader<FormulaWrapper>(new List<FormulaWrapper>(), dt).FirstOrDefault();
-                return wrapper;
+                return AutoMapper.FromDataReader<FormulaWrapper>(new List<FormulaWrapper>(), dt).FirstOrDefault();
             }
             catch (Exception ex)
             {
