@@ -30,11 +30,9 @@ namespace Persistence
 
             }
             List<T> listFinal = new List<T>();
-            foreach (var Col in lista)
+            foreach (var item in lista)
             {
-                // Each object is already a T, so the cast succeeds; ChangeType requires
-                // IConvertible only when the types differ.
-                listFinal.Add((T)Convert.ChangeType(Col, typeof(T)));
+                listFinal.Add((T)item);
             }
 
 
