@@ -762,8 +762,8 @@ namespace Business.BLL
                             {
                                 // Existing packaging rows keep their local PRECOUNITARIO. Only the
                                 // other fields come from the server.
-                                var x = embalagens.ObterEmbalagem(embalagensWebService.IDEMBALAGEM);
-                                embalagensWebService.PRECOUNITARIO = x.PRECOUNITARIO;
+                                var embalagem = embalagens.ObterEmbalagem(embalagensWebService.IDEMBALAGEM);
+                                embalagensWebService.PRECOUNITARIO = embalagem.PRECOUNITARIO;
                                 sql.Update(embalagensWebService, false);
                             }
 
@@ -906,11 +906,11 @@ namespace Business.BLL
                             }
                             else
                             {
-                                FormulaClienteWebServiceWrapper formVar = (FormulaClienteWebServiceWrapper)objetoOrigem[i];
+                                FormulaClienteWebServiceWrapper formulaClienteWS = (FormulaClienteWebServiceWrapper)objetoOrigem[i];
 
                                 // For an update, the local id is looked up by code so that the
                                 // update targets the existing row and not the server's id.
-                                formVar.IDFORMULACLIENTE = formulasCliente.GetIdFormula(formVar.CODIGOFORMULA);
+                                formulaClienteWS.IDFORMULACLIENTE = formulasCliente.GetIdFormula(formulaClienteWS.CODIGOFORMULA);
                                 sql.Update(objetoOrigem[i], false);
                             }
 
@@ -1007,7 +1007,7 @@ namespace Business.BLL
                     try
                     {
                         sql.AllowBulkInsert = true;
-                        FormulasClienteIdiomaWebServiceWrapper varFormaClienteIdiomas;
+                        FormulasClienteIdiomaWebServiceWrapper formulaClienteIdiomaWS;
                         int rows = 0;
 
                         for (int i = 0; i < objetoOrigem.Count(); i++)
@@ -1020,13 +1020,13 @@ namespace Business.BLL
                                 rows = 0;
                             }
 
-                            varFormaClienteIdiomas = (FormulasClienteIdiomaWebServiceWrapper)objetoOrigem[i];
+                            formulaClienteIdiomaWS = (FormulasClienteIdiomaWebServiceWrapper)objetoOrigem[i];
                             // The incoming IDFORMULACLIENTE is replaced by the local id that
                             // FORMULASCLIENTE holds for it. FORMULASCLIENTE must therefore already
                             // be imported, which is why it runs earlier in Atualizar.
-                            varFormaClienteIdiomas.IDFORMULACLIENTE = formulasCliente.GetIdFormula(varFormaClienteIdiomas.IDFORMULACLIENTE);
+                            formulaClienteIdiomaWS.IDFORMULACLIENTE = formulasCliente.GetIdFormula(formulaClienteIdiomaWS.IDFORMULACLIENTE);
 
-                            if (formulasClienteIdiomas.AddOrUpdate(varFormaClienteIdiomas.IDFORMULACLIENTE, varFormaClienteIdiomas.IDIDIOMA) == 0)
+                            if (formulasClienteIdiomas.AddOrUpdate(formulaClienteIdiomaWS.IDFORMULACLIENTE, formulaClienteIdiomaWS.IDIDIOMA) == 0)
                             {
                                 sql.Insert(objetoOrigem[i], false, false);
                             }
