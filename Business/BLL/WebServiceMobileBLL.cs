@@ -587,7 +587,6 @@ namespace Business.BLL
         {
             try
             {
-                bool result = true;
                 HttpWebRequest webRequest = (HttpWebRequest)WebRequest.Create(url);
                 webRequest.AllowAutoRedirect = false;
                 HttpWebResponse response = (HttpWebResponse)webRequest.GetResponse();
@@ -598,7 +597,7 @@ namespace Business.BLL
                     return false;
                 }
                 response.Close();
-                return result;
+                return true;
             }
             catch
             {
