@@ -233,8 +233,6 @@ namespace Business.BLL
 
                 if (wrapper.formulaselsato.Count() > 0)
                 {
-                    DateTime inicio = DateTime.Now;
-                    
                     // The formulas table is sent to the importer in chunks of 3 rows.
                     int splitlineLength = 3;
                     var arrayFormulasElsato = wrapper.formulaselsato.ToList().splitList(splitlineLength).ToList();
@@ -297,9 +295,6 @@ namespace Business.BLL
                     // the dedicated connection.
                     dbsqlite.commitTransaction();
                     dbsqlite.CloseConnection();
-
-                    DateTime termino = DateTime.Now;
-                    TimeSpan tempo = termino.Subtract(inicio);
                 }
 
                 porcentagem++;
@@ -307,8 +302,6 @@ namespace Business.BLL
 
                 if (wrapper.formulasidiomaselsato.Count() > 0)
                 {
-                    DateTime inicio = DateTime.Now;
-
                     int splitlineLength = 39;
                     int processaTransactionFormulaIdiomas = 1;
                     int countRegisters = 0;
@@ -342,9 +335,6 @@ namespace Business.BLL
 
                     dbsqlite.commitTransaction();
                     dbsqlite.CloseConnection();
-
-                    DateTime termino = DateTime.Now;
-                    TimeSpan tempo = termino.Subtract(inicio);
                 }
 
                 porcentagem++;
@@ -352,8 +342,6 @@ namespace Business.BLL
 
                 if (wrapper.basesformulas.Count() > 0)
                 {
-                    DateTime inicio = DateTime.Now;
-
                     int splitlineLength = 50;
                     int processaListForInsertAndUpdate = 1;
 
@@ -387,9 +375,6 @@ namespace Business.BLL
 
                     dbsqlite.commitTransaction();
                     dbsqlite.CloseConnection();
-
-                    DateTime termino = DateTime.Now;
-                    TimeSpan tempo = termino.Subtract(inicio);
                 }
 
                 porcentagem++;
@@ -397,8 +382,6 @@ namespace Business.BLL
 
                 if (wrapper.modelosformulas.Count() > 0)
                 {
-                    DateTime inicio = DateTime.Now;
-
                     int splitlineLength = 50;
                     int processaListForInsertAndUpdate = 1;
                     int transactionNumber = 1;
@@ -444,9 +427,6 @@ namespace Business.BLL
 
                     dbsqlite.commitTransaction();
                     dbsqlite.CloseConnection();
-
-                    DateTime termino = DateTime.Now;
-                    TimeSpan tempo = termino.Subtract(inicio);
                 }
 
                 porcentagem++;
