@@ -38,7 +38,7 @@ namespace Business.BLL
                             //Update Formula
                             lstFormulasCadastradas.FirstOrDefault(x => x.IDFORMULA == _formula.CODIGOFORMULA).PROCESSADO = true;
 
-                            strSQL = dbsqlite.UpdatePrepare(objetoOrigem[i], strSQLBaseUppdate);
+                            strSQL = dbsqlite.UpdatePrepare(objetoOrigem[i], strSQLBaseUpdate);
                             executarScript(dbsqlite, strSQL + "; ");
                         }
 
@@ -119,7 +119,7 @@ namespace Business.BLL
         private readonly string strSQLBaseInsert = @"INSERT INTO [FORMULAS] 	([IDFORMULA], [CODIGOFORMULA], [IDLINHATINTA], [IDTIPOCOR], [IDGRUPOCOR], [IDTIPOFORMULA], [IDMONTADORA], [PERSONALIZADA], [CODIGOINTERNO], [CODIGOUNIVERSAL], [ANOINICIAL], [ANOFINAL], [QUANTIDADECAMADAS], [PESOCOR], [PESOFORMULA], [VOLUMEMINIMO], [LIBERADA], [VERSAO], [IDFORMULAPAI], [VOLUME], [LIBERADOPOR], [DESENVOLVIDOPOR], [DATACADASTRO], [DATAATUALIZACAO]) 
                                                     VALUES 					(:CODIGOFORMULA, :CODIGOFORMULA, :IDLINHATINTA, :IDTIPOCOR, :IDGRUPOCOR, :IDTIPOFORMULA, :IDMONTADORA, :PERSONALIZADA, :CODIGOINTERNO, :CODIGOUNIVERSAL, :ANOINICIAL, :ANOFINAL, :QUANTIDADECAMADAS, :PESOCOR, :PESOFORMULA, :VOLUMEMINIMO, :LIBERADA, :VERSAO, :IDFORMULAPAI, :VOLUME, :LIBERADOPOR, :DESENVOLVIDOPOR, :DATACADASTRO, :DATAATUALIZACAO)";
 
-        private readonly string strSQLBaseUppdate = @"UPDATE      [FORMULAS]
+        private readonly string strSQLBaseUpdate = @"UPDATE      [FORMULAS]
                                                 SET         [CODIGOFORMULA] = :CODIGOFORMULA, 
                                                             [IDLINHATINTA] = :IDLINHATINTA, 
                                                             [IDTIPOCOR] = :IDTIPOCOR, 
