@@ -77,8 +77,8 @@ namespace AutomatedDeploy
                     {
                         PermissionWrite();
 
-                        Process foo = new Process { StartInfo = { FileName = AppDomain.CurrentDomain.BaseDirectory + "DeployZenveVik.exe" } };
-                        foo.Start();
+                        Process processo = new Process { StartInfo = { FileName = AppDomain.CurrentDomain.BaseDirectory + "DeployZenveVik.exe" } };
+                        processo.Start();
 
                     }
                     catch (Exception ex)
@@ -93,13 +93,13 @@ namespace AutomatedDeploy
 
                 FindAndKillProcess("ZenveVik");
 
-                var square = new ZenveVikUpdateApp();
+                var updateApp = new ZenveVikUpdateApp();
 
                 var filePath = AppDomain.CurrentDomain.BaseDirectory;
                 AddDirectorySecurity(filePath);
                 AddDirectorySecurity(filePath + "Update" + @"\");
 
-                square.UpdateApp("ZenveVik.exe.manifest", splash, false);
+                updateApp.UpdateApp("ZenveVik.exe.manifest", splash, false);
                     return; 
                 }                    
             catch (Exception exc)
@@ -118,8 +118,8 @@ namespace AutomatedDeploy
             {
                 try
                 {
-                    Process foo = new Process { StartInfo = { FileName = AppDomain.CurrentDomain.BaseDirectory + "ZenveVik.exe", Verb = "runas" } };
-                    foo.Start();
+                    Process processo = new Process { StartInfo = { FileName = AppDomain.CurrentDomain.BaseDirectory + "ZenveVik.exe", Verb = "runas" } };
+                    processo.Start();
                 }
                 catch (Exception ex)
                 {
