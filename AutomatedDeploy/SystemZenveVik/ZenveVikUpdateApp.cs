@@ -33,9 +33,9 @@ namespace AutomatedDeploy.SystemZenveVik
             {
                 _splash = (LoadSplashScreen)splash;
           
-                int Task = 0;
-                OnProgressChanged(Task, "Conectando com o Servidor...");
-                Task++;
+                int etapa = 0;
+                OnProgressChanged(etapa, "Conectando com o Servidor...");
+                etapa++;
                 DownloadDirectory = GetServerUpdate();
 
                 var remotefile = DownloadDirectory;
@@ -47,32 +47,32 @@ namespace AutomatedDeploy.SystemZenveVik
 
                 if (!string.IsNullOrEmpty(DownloadDirectory))
                 {
-                    OnProgressChanged(Task, "Verificando diretórios para atualizar...");
-                    Task++;
+                    OnProgressChanged(etapa, "Verificando diretórios para atualizar...");
+                    etapa++;
                     UpdateDirectory = AppDomain.CurrentDomain.BaseDirectory + "Update\\";
                     Directory.CreateDirectory(UpdateDirectory);
                     if (ClearDirectory(UpdateDirectory))
                     {
-                        OnProgressChanged(Task, "Verificando se existe uma nova versão do sistema...");
-                        Task++;
+                        OnProgressChanged(etapa, "Verificando se existe uma nova versão do sistema...");
+                        etapa++;
                         if (DownloadFile(DownloadDirectory + ManifestFile, UpdateDirectory + ManifestFile))
                         {
                             if (NeedUpdate(AppDomain.CurrentDomain.BaseDirectory + ManifestFile, UpdateDirectory + ManifestFile))
                             {
-                                OnProgressChanged(Task, "Fazendo download das atualizações...");
-                                Task++;
+                                OnProgressChanged(etapa, "Fazendo download das atualizações...");
+                                etapa++;
                                 if (DownloadFile(DownloadDirectory + AppFile, UpdateDirectory + AppFile, async))
                                 {
 
-                                    OnProgressChanged(Task, "Descompactando dados...");
-                                    Task++;
+                                    OnProgressChanged(etapa, "Descompactando dados...");
+                                    etapa++;
                                     if (Decompress(UpdateDirectory + AppFile, UpdateDirectory))
                                     {
-                                        OnProgressChanged(Task, "Atualizando o sistema...");
-                                        Task++;
+                                        OnProgressChanged(etapa, "Atualizando o sistema...");
+                                        etapa++;
                                         if (MoveFiles(UpdateDirectory, AppDomain.CurrentDomain.BaseDirectory))
                                         {
-                                            OnProgressChanged(Task, "Atualização Concluída!");
+                                            OnProgressChanged(etapa, "Atualização Concluída!");
                                         }
                                     }
                                 }
@@ -85,12 +85,12 @@ namespace AutomatedDeploy.SystemZenveVik
                     }
                     else
                     {
-                        OnProgressChanged(Task, "Erro ao verificar diretórios! O sistema não será atualizado neste momento.");
+                        OnProgressChanged(etapa, "Erro ao verificar diretórios! O sistema não será atualizado neste momento.");
                     }
                 }
                 else
                 {
-                    OnProgressChanged(Task, "Servidor não encontrado, verifique sua conexão... ");
+                    OnProgressChanged(etapa, "Servidor não encontrado, verifique sua conexão... ");
                 }
             }
             catch (Exception ex)
