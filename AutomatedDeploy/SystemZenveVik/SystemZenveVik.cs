@@ -20,15 +20,12 @@ namespace AutomatedDeploy.SystemZenveVik
         }
         public System.Windows.Media.ImageSource GetImage(string path)
         {
-            BitmapImage bi = new BitmapImage(new Uri(path, UriKind.Relative));
-            return bi;
+            return new BitmapImage(new Uri(path, UriKind.Relative));
         }
 
         public string GetProductVersionManifest(string file)
         {
-            string version = string.Empty;
-            version = ((XElement)XDocument.Load(file).Root.FirstNode).Attributes().Where(x => x.Name == "version").First().Value;
-            return version;
+            return ((XElement)XDocument.Load(file).Root.FirstNode).Attributes().Where(x => x.Name == "version").First().Value;
         }  
     }
 }

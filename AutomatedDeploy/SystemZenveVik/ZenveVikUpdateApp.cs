@@ -225,7 +225,6 @@ namespace AutomatedDeploy.SystemZenveVik
         {
             try
             {
-                var localFileInfo = new FileInfo(localfile);
                 var localVersion = new Version(((XElement)XDocument.Load(localfile).Root.FirstNode).Attributes().Where(x => x.Name == "version").First().Value);
                 var remoteVersion = new Version(((XElement)XDocument.Load(remotefile).Root.FirstNode).Attributes().Where(x => x.Name == "version").First().Value);
                 return localVersion.CompareTo(remoteVersion) < 0;
