@@ -226,15 +226,15 @@ namespace ZenveVik.Paginas.Sistema
             int quantidadeImpressa = 0;
             int posicao = 0;
 
-            StringFormat stringDoceDia;
+            StringFormat formatoTexto;
             if (_demostracao)
             {
-                 stringDoceDia = new StringFormat { Trimming = StringTrimming.None };
+                 formatoTexto = new StringFormat { Trimming = StringTrimming.None };
             }
             else
             {
                 // Without wrapping, each text line stays on one line and is cut at the cell edge.
-                stringDoceDia = new StringFormat { FormatFlags = StringFormatFlags.NoWrap, Trimming = StringTrimming.None };
+                formatoTexto = new StringFormat { FormatFlags = StringFormatFlags.NoWrap, Trimming = StringTrimming.None };
             }
 
             for (int linhas = 0; linhas < _etiqueta.LINHAS; linhas++)
@@ -247,7 +247,7 @@ namespace ZenveVik.Paginas.Sistema
                     // border.
                     if (posicao >= _posicao && quantidadeImpressa <= _quantidade)
                     {
-                            e.Graphics.DrawString(texto, printFont, brush, new RectangleF(proximoPontoCentralHorizontal + distanciainternaTextoPixel, proximoPontoCentralVertical+ distanciainternaTextoPixel, largura- distanciainternaTextoPixel, altura), stringDoceDia);
+                            e.Graphics.DrawString(texto, printFont, brush, new RectangleF(proximoPontoCentralHorizontal + distanciainternaTextoPixel, proximoPontoCentralVertical+ distanciainternaTextoPixel, largura- distanciainternaTextoPixel, altura), formatoTexto);
                         quantidadeImpressa++;
                     }
 
