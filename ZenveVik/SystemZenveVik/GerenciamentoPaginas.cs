@@ -225,9 +225,9 @@ namespace ZenveVik.SystemZenveVik
 
             // Every child of grdJanelas is cast to Button; any other element type there throws
             // InvalidCastException.
-            foreach (var border in janelaAtivas.Children)
+            foreach (var filho in janelaAtivas.Children)
             {
-                Button btn = (Button)border;                
+                Button btn = (Button)filho;                
                 btn.ClearValue(Button.BackgroundProperty);
             }
         }
