@@ -331,7 +331,7 @@ namespace ZenveVik.SystemZenveVik
 
                 if ((lstPaginas.Count() - 1) >= 0)
                 {
-                    lstPaginas.Remove(lstPaginas[Convert.ToInt16(idJanela)]);
+                    lstPaginas.Remove(lstPaginas[idJanela]);
                     
                     // The emptied list must be in place while AdicionarPaginaTarefas runs, because
                     // it reads lstPaginas.Count as the new index. Removing index 1 from [A, B, C]
@@ -465,12 +465,10 @@ namespace ZenveVik.SystemZenveVik
         /// <returns></returns>
         private LinearGradientBrush GetCorJanelaAtiva()
         {
-            LinearGradientBrush linearGradientBrush = new LinearGradientBrush(Color.FromArgb(100, 101, 190, 78), 
-                                                                               Color.FromArgb(100, 10, 149, 175), 
-                                                                               new Point(0.7, 0), 
-                                                                               new Point(0.3, 0.4));
-
-            return linearGradientBrush;
+            return new LinearGradientBrush(Color.FromArgb(100, 101, 190, 78), 
+                                           Color.FromArgb(100, 10, 149, 175), 
+                                           new Point(0.7, 0), 
+                                           new Point(0.3, 0.4));
         }
     }
 }
