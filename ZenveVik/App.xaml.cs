@@ -22,7 +22,7 @@ namespace ZenveVik
         /// </summary>
         protected override void OnStartup(StartupEventArgs e)
         {
-            ((App)App.Current)._Log = new ZenveVikLog();
+            _Log = new ZenveVikLog();
         }
     }
 }

@@ -18,9 +18,7 @@ namespace ZenveVik.SystemZenveVik
 
         public System.Windows.Media.ImageSource GetImage(string path)
         {
-            var imAux = new System.Windows.Media.Imaging.BitmapImage(new Uri(path, UriKind.Relative));
-
-            return imAux;
+            return new System.Windows.Media.Imaging.BitmapImage(new Uri(path, UriKind.Relative));
         }
 
         public string GetProductVersionManifest(string file)
