@@ -139,12 +139,12 @@ namespace ZenveVik
         {
             int nmr = new Random().Next(0, 1);
 
-            System.Windows.Media.Imaging.BitmapImage path = new System.Windows.Media.Imaging.BitmapImage();
+            System.Windows.Media.Imaging.BitmapImage imagem = new System.Windows.Media.Imaging.BitmapImage();
             // BitmapImage accepts UriSource only between BeginInit and EndInit.
-            path.BeginInit();
-            path.UriSource = new Uri(String.Format("Images/Wallpaper/{0}.jpg", nmr), UriKind.Relative);
-            path.EndInit();
-            imgBG.Source = path;
+            imagem.BeginInit();
+            imagem.UriSource = new Uri(String.Format("Images/Wallpaper/{0}.jpg", nmr), UriKind.Relative);
+            imagem.EndInit();
+            imgBG.Source = imagem;
         }
 
         #endregion
