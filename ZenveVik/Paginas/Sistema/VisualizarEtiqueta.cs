@@ -157,22 +157,22 @@ namespace ZenveVik.Paginas.Sistema
                     // print as lines (0,1), (2,3), (4).
                     for (int i = 0; i < _formulaBLL._listaBasesFormulas.Count; i++)
                     {
-                        var b = _formulaBLL._listaBasesFormulas[i];
+                        var baseFormula = _formulaBLL._listaBasesFormulas[i];
                         try
                         {
-                            var d = _formulaBLL._listaBasesFormulas[i + 1];
-                            var texto = string.Format("{0} - {1}(gr)", b.CODIGOINTERNO, b.QUANTIDADEBASECOR.ToString("N2"));
+                            var proximaBase = _formulaBLL._listaBasesFormulas[i + 1];
+                            var texto = string.Format("{0} - {1}(gr)", baseFormula.CODIGOINTERNO, baseFormula.QUANTIDADEBASECOR.ToString("N2"));
                             // Bases are listed two per line: the first entry is padded to the
                             // right and the next is appended after it.
                             _textoEtiqueta += "\r\n" + texto.PadRight(45, ' ');
-                            var texto2 = (string.Format("{0} - {1}(gr)", d.CODIGOINTERNO, d.QUANTIDADEBASECOR.ToString("N2")));
+                            var texto2 = (string.Format("{0} - {1}(gr)", proximaBase.CODIGOINTERNO, proximaBase.QUANTIDADEBASECOR.ToString("N2")));
                             _textoEtiqueta += texto2;
                         }
                         catch
                         {
                             // Reached when i + 1 runs past the end of the list, so an odd final
                             // base gets a line of its own.
-                            _textoEtiqueta += "\r\n" + string.Format("{0} - {1} (gr)", b.CODIGOINTERNO, b.QUANTIDADEBASECOR.ToString("N2"));
+                            _textoEtiqueta += "\r\n" + string.Format("{0} - {1} (gr)", baseFormula.CODIGOINTERNO, baseFormula.QUANTIDADEBASECOR.ToString("N2"));
                         }
                         i++;
 
