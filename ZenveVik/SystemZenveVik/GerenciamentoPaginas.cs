@@ -211,12 +211,12 @@ namespace ZenveVik.SystemZenveVik
 
         private void mnuItem_Click(object sender, RoutedEventArgs e)
         {
-            var m = ((System.Windows.Controls.MenuItem)sender);
+            var menuItem = ((System.Windows.Controls.MenuItem)sender);
 
             // PageOnClosing can refuse the close. The index comes from the menu item's Name, which
             // is set together with the button's.
-            if (((IPage)lstPaginas[Convert.ToInt16(m.Name.Replace("_", ""))]).PageOnClosing())
-                RemoverPagina(Convert.ToInt16(m.Name.Replace("_", "")));
+            if (((IPage)lstPaginas[Convert.ToInt16(menuItem.Name.Replace("_", ""))]).PageOnClosing())
+                RemoverPagina(Convert.ToInt16(menuItem.Name.Replace("_", "")));
         }
 
         private void RestaurarCoreBotoes()
