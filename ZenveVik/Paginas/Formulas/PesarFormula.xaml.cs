@@ -424,13 +424,13 @@ namespace ZenveVik.Paginas.Formulas
                 rpt.TOTALEMBALAGEM = _formulaBLL._TotalEmbalagem;
 
                 //Acumulado
-                List<BasesFormulasWrapper> teste = _formulaBLL._listaBasesFormulas.OrderBy(x => x.ORDEMPESAGEM).ToList();
+                List<BasesFormulasWrapper> basesOrdenadas = _formulaBLL._listaBasesFormulas.OrderBy(x => x.ORDEMPESAGEM).ToList();
 
                 // Running total in weighing order, e.g. quantities 10, 5 and 2 give ACUMULADO values
                 // 10, 15 and 17.
                 double acumulado = 0;
                 double valorItem = 0;
-                teste.OrderBy(x => x.ORDEMPESAGEM).ToList().ForEach(item => 
+                basesOrdenadas.OrderBy(x => x.ORDEMPESAGEM).ToList().ForEach(item => 
                 {
 
                     valorItem = item.QUANTIDADEBASECOR;
